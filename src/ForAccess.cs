@@ -294,7 +294,7 @@ namespace dranevan
             return true;
         }
 
-        public DataSet getDateSet(string sqlcmd)
+        public DataSet getDateSet(string sqlcmd, params object[] values)
         {
             OleDbDataAdapter adapter = new OleDbDataAdapter();
             if (conn.State == ConnectionState.Closed)
@@ -302,6 +302,8 @@ namespace dranevan
 
             OleDbCommand cmd = new OleDbCommand(sqlcmd, conn);
             cmd.CommandType = CommandType.Text;
+            foreach (object value in values)
+                cmd.Parameters.AddWithValue("?", value);
             adapter.SelectCommand = cmd;
 
             DataSet ds = new DataSet();
@@ -310,11 +312,13 @@ namespace dranevan
             return ds;
         }
 
-        public bool insertData(string sqlcmd, ref string retError)
+        public bool insertData(string sqlcmd, ref string retError, params object[] values)
         {
             try
             {
                 OleDbCommand cmd = new OleDbCommand(sqlcmd, conn);
+                foreach (object value in values)
+                    cmd.Parameters.AddWithValue("?", value);
                 if (conn.State == ConnectionState.Closed)
                     conn.Open();
 
