@@ -6,20 +6,11 @@ namespace dranevan.Tests
 {
     public class ExpressTests : ProgramTest
     {
-        private static express Generate(string first, string count, out System.Collections.Generic.List<string> dialogs)
-        {
-            express form = new express();
-            Field<TextBox>(form, "txtFirstExpressNumber").Text = first;
-            Field<TextBox>(form, "txtAutoCount").Text = count;
-            dialogs = Click(form, "btnGenExpressNumber_Click");
-            return form;
-        }
-
         [Fact]
         public void GeneratesQueriesAndDeletesUnusedNumbers()
         {
             System.Collections.Generic.List<string> dialogs;
-            express form = Generate("123456789015", "5", out dialogs);
+            express form = GenerateExpressNumbers("123456789015", "5", out dialogs);
             Assert.Empty(dialogs);
             Assert.Equal(new[] { "123456789015", "123456789024", "123456789033", "123456789042", "123456789051" }, Column(Field<ListView>(form, "lvExpress"), 1));
 
@@ -50,11 +41,11 @@ namespace dranevan.Tests
         public void RefusesABatchThatRepeatsANumber()
         {
             System.Collections.Generic.List<string> dialogs;
-            Generate("123456789015", "3", out dialogs);
-            Generate("123456789033", "3", out dialogs);
+            GenerateExpressNumbers("123456789015", "3", out dialogs);
+            GenerateExpressNumbers("123456789033", "3", out dialogs);
             Assert.Equal(new[] { "单号：123456789033，已经存在，本次自动添加单号失败，请核实检查" }, dialogs);
             Assert.Equal(3, Rows("select * from local_express").Count);
-            Generate("12345", "3", out dialogs);
+            GenerateExpressNumbers("12345", "3", out dialogs);
             Assert.Equal(new[] { "请输入正确的顺丰快递单号长度" }, dialogs);
         }
     }

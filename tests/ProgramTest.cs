@@ -35,6 +35,7 @@ namespace dranevan.Tests
             {
                 Process.GetProcessById(service.Id).Kill();
                 service.WaitForExit();
+                service = null;
             }
         }
 
@@ -81,7 +82,15 @@ namespace dranevan.Tests
                 {
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     seen.Add(text != null ? (string)text.GetValue(form) : form.GetType().Name);
-                    form.DialogResult = reply != null ? reply(form) : DialogResult.OK;
+                    try
+                    {
+                        form.DialogResult = reply != null ? reply(form) : DialogResult.OK;
+                    }
+                    catch (Exception ex)
+                    {
+                        seen.Add(ex.ToString());
+                        form.DialogResult = DialogResult.Cancel;
+                    }
                 }
             };
             timer.Start();
@@ -112,6 +121,18 @@ namespace dranevan.Tests
         protected static T Field<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        /// <summary>
+        /// 添加新快递单号: generates count numbers from the first.
+        /// </summary>
+        protected static express GenerateExpressNumbers(string first, string count, out List<string> dialogs)
+        {
+            express form = new express();
+            Field<TextBox>(form, "txtFirstExpressNumber").Text = first;
+            Field<TextBox>(form, "txtAutoCount").Text = count;
+            dialogs = Click(form, "btnGenExpressNumber_Click");
+            return form;
         }
 
         protected static DataRowCollection Rows(string sql)
