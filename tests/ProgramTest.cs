@@ -146,6 +146,16 @@ namespace dranevan.Tests
             Xunit.Assert.True(new ForAccess().insertData(sql, ref err), err);
         }
 
+        /// <summary>
+        /// Selects a row as a click does; the list needs its window for that.
+        /// </summary>
+        protected static void Select(ListView list, int index)
+        {
+            list.CreateControl();
+            Xunit.Assert.NotEqual(IntPtr.Zero, list.Handle);
+            list.Items[index].Selected = true;
+        }
+
         protected static string[] Column(ListView list, int index)
         {
             return list.Items.Cast<ListViewItem>().Select(item => item.SubItems[index].Text).ToArray();
