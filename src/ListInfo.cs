@@ -20,15 +20,12 @@ namespace dranevan
         {
             // 按收件人或者礼券卡号模糊查询，再按下单日期筛选
             string sql = rbPeople.Checked ? "select * from sales where sales_oderinfo_user like ?" : "select * from sales where sales_orderinfo_ewm like ?";
-            object[] values = { "%" + txtQuery.Text.Trim() + "%" };
-            if (cbUseDate.Checked)
-            {
-                sql += " and sales_orderinfo_date>=? and sales_orderinfo_date<=?";
-                values = new object[] { values[0], dtpFrom.Value.Date, dtpTo.Value.Date };
-            }
+            string pattern = "%" + txtQuery.Text.Trim() + "%";
             lvSales.Items.Clear();
             ForAccess fa = new ForAccess();
-            DataSet ds = fa.getDateSet(sql, values);
+            DataSet ds = cbUseDate.Checked
+                ? fa.getDateSet(sql + " and sales_orderinfo_date>=? and sales_orderinfo_date<=?", pattern, dtpFrom.Value.Date, dtpTo.Value.Date)
+                : fa.getDateSet(sql, pattern);
             if (ds.Tables[0].Rows.Count == 0)
             {
                 MessageBox.Show("没有对应的订单数据！");
