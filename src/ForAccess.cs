@@ -307,8 +307,14 @@ namespace dranevan
             adapter.SelectCommand = cmd;
 
             DataSet ds = new DataSet();
-            adapter.Fill(ds);
-            conn.Close();
+            try
+            {
+                adapter.Fill(ds);
+            }
+            finally
+            {
+                conn.Close();
+            }
             return ds;
         }
 

@@ -24,7 +24,7 @@ namespace dranevan
             lvSales.Items.Clear();
             ForAccess fa = new ForAccess();
             DataSet ds = cbUseDate.Checked
-                ? fa.getDateSet(sql + " and sales_orderinfo_date>=? and sales_orderinfo_date<=?", pattern, dtpFrom.Value.Date, dtpTo.Value.Date)
+                ? fa.getDateSet(sql + " and sales_orderinfo_date>=? and sales_orderinfo_date<?", pattern, dtpFrom.Value.Date, dtpTo.Value.Date.AddDays(1))
                 : fa.getDateSet(sql, pattern);
             if (ds.Tables[0].Rows.Count == 0)
             {

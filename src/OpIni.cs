@@ -28,12 +28,15 @@ namespace dranevan
                     {
                         if ( line ==("["+ sectionName +"]"))
                         {
-                            line = fileReader.ReadLine();
-                            findName = line.Substring(0,keyName.Length);
-                            if (findName.CompareTo(keyName) == 0)
+                            // Every line up to the next section header is a candidate key.
+                            while ((line = fileReader.ReadLine()) != null && !line.StartsWith("["))
                             {
-                                retstring = line.Substring(keyName.Length + 1);
-                                return true;
+                                findName = line.Split('=')[0];
+                                if (findName.CompareTo(keyName) == 0)
+                                {
+                                    retstring = line.Substring(keyName.Length + 1);
+                                    return true;
+                                }
                             }
                         }
                     }

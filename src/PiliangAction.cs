@@ -38,7 +38,7 @@ namespace dranevan
                     string _path = saveFileDialog.FileName;
 
                     //打开文件
-                    StreamWriter _textStreamWrite = new StreamWriter(_path, true, Encoding.Default);
+                    StreamWriter _textStreamWrite = new StreamWriter(_path, false, Encoding.Default);
                     _textStreamWrite.WriteLine(txtErrorData.Text);
                     _textStreamWrite.Close();
                     MessageBox.Show("数据保存成功！");

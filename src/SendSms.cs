@@ -28,7 +28,7 @@ namespace dranevan
 
         #region 批量发送短信用到的临时变量
         private int index;
-        private string presms;
+        private string presms = "";
         private string realsendsmsTmplate;
 
         Dictionary<string, string> global_dic = new Dictionary<string, string>();
@@ -45,9 +45,6 @@ namespace dranevan
         public SendSms()
         {
             InitializeComponent();
-            // This lets RunSubmitSms, which runs on a worker thread, set controls directly without
-            // an exception.
-            Control.CheckForIllegalCrossThreadCalls = false;
         }
                
         private void FillLqType()
@@ -182,7 +179,7 @@ namespace dranevan
                 after = xx.Substring(start);
             }
             txtSmsTemplate.Text = before + newinsert + after;
-            txtSmsTemplate.SelectionLength = start + newinsert.Length;
+            txtSmsTemplate.SelectionStart = start + newinsert.Length;
 
         }
 
@@ -202,7 +199,7 @@ namespace dranevan
                 after = xx.Substring(start);
             }
             txtSmsTemplate.Text = before + newinsert + after;
-            txtSmsTemplate.SelectionLength = start + newinsert.Length;
+            txtSmsTemplate.SelectionStart = start + newinsert.Length;
         }
 
         private void btnInsertCardnumber_Click(object sender, EventArgs e)
@@ -221,7 +218,7 @@ namespace dranevan
                 after = xx.Substring(start);
             }
             txtSmsTemplate.Text = before + newinsert + after;
-            txtSmsTemplate.SelectionLength = start + newinsert.Length;
+            txtSmsTemplate.SelectionStart = start + newinsert.Length;
         }
 
         private void btnSaveSmsTemplate_Click(object sender, EventArgs e)
@@ -304,8 +301,8 @@ namespace dranevan
                     return;
                 }
                 // Only the date part goes into the Access #...# literals, and the time of day is
-                // dropped.
-                sqlquery = sqlquery + string.Format(" and sales_print_date >= #{0}#  and sales_print_date <= #{1}#", dtpFrom.Value.ToShortDateString(), dtpTo.Value.ToShortDateString());
+                // dropped; the range ends at the start of the day after the end date.
+                sqlquery = sqlquery + string.Format(" and sales_print_date >= #{0}#  and sales_print_date < #{1}#", dtpFrom.Value.ToShortDateString(), dtpTo.Value.AddDays(1).ToShortDateString());
             }
             lvLq.Items.Clear();
             // Row numbering restarts at 1 for each new result set.
@@ -419,6 +416,11 @@ namespace dranevan
             if (lvLq.Items.Count <= 0)
             {
                 MessageBox.Show("您好，请先查找出需要发送短信的订单记录");
+                return;
+            }
+            if (realsendsmsTmplate == null)
+            {
+                MessageBox.Show("为了便于发送短信，请先添加短信模板，谢谢！", "友情提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             //检测是否有已经发送过短信的记录，如果有需要，弹出提示
@@ -537,8 +539,9 @@ namespace dranevan
             try
             {
                 // Disabled for the whole run. The finally block re-enables it on every exit,
-                // including the failure returns.
-                btn_PiciSendSMS.Enabled = false;
+                // including the failure returns. RunSubmitSms runs on a worker thread, so every
+                // control is touched through Invoke on the form's own thread.
+                Invoke((MethodInvoker)delegate { btn_PiciSendSMS.Enabled = false; });
 
                 mfc stnf = new mfc();
                 string outstrr = "";
@@ -584,7 +587,7 @@ namespace dranevan
                     if (!stnf.V72(ForAccess.EncodeString("<SUBMIT_KEY>", System.Guid.NewGuid().ToString("N").Substring(0, r.Next(6, 12)) + ForAccess.col_seprater + "alex" + ForAccess.col_seprater +
                         "lin" + ForAccess.col_seprater + ForAccess.LoginName + ForAccess.col_seprater + outstrr)))
                     {
-                        System.Windows.Forms.MessageBox.Show(this, "短信提交失败，请稍后尝试重新上传，谢谢！");
+                        Invoke((MethodInvoker)delegate { System.Windows.Forms.MessageBox.Show(this, "短信提交失败，请稍后尝试重新上传，谢谢！"); });
                         return;
                     }
                     else
@@ -599,31 +602,37 @@ namespace dranevan
                             string updatestr = string.Format("update sales set sales_is_submit_sms=1,sales_submit_sms_date='{0}' where sales_guid='{1}'", DateTime.Now.ToString(), updatelist[i]);
                             if (!WC.insertData(updatestr, ref errmsg))
                             {
-                                System.Windows.Forms.MessageBox.Show(this, "严重错误：0x1120。请把错误详情告知瑞信，错误详情：" + errmsg); return;
+                                Invoke((MethodInvoker)delegate { System.Windows.Forms.MessageBox.Show(this, "严重错误：0x1120。请把错误详情告知瑞信，错误详情：" + errmsg); }); return;
                             }
                         }
                     }
 
-                    pbSendSms.Value = CurrentCount;
+                    Invoke((MethodInvoker)delegate { pbSendSms.Value = CurrentCount; });
 
                 } while (TotalCount - CurrentCount > 0);
 
-                // Clearing the list after success keeps the same rows from being sent twice.
-                lvLq.Items.Clear();
-                lbCanSendCount.Text = string.Format("当前账户可发送短信数量：{0}", LeftCount);
-                System.Windows.Forms.MessageBox.Show(this, "您好，短信提交成功！");
-                pbSendSms.Value = 0;
-                btn_PiciSendSMS.Enabled = true;
+                Invoke((MethodInvoker)delegate
+                {
+                    // Clearing the list after success keeps the same rows from being sent twice.
+                    lvLq.Items.Clear();
+                    lbCanSendCount.Text = string.Format("当前账户可发送短信数量：{0}", LeftCount);
+                    System.Windows.Forms.MessageBox.Show(this, "您好，短信提交成功！");
+                    pbSendSms.Value = 0;
+                    btn_PiciSendSMS.Enabled = true;
+                });
             }
             catch (Exception exx)
             {
                 string ttt = exx.Message;
-                lbCanSendCount.Text = "无法获取账户短信数量，请检查网络是否畅通！";
-                System.Windows.Forms.MessageBox.Show(this,"请检查您的网络是否畅通");
+                Invoke((MethodInvoker)delegate
+                {
+                    lbCanSendCount.Text = "无法获取账户短信数量，请检查网络是否畅通！";
+                    System.Windows.Forms.MessageBox.Show(this, "请检查您的网络是否畅通");
+                });
             }
             finally
             {
-                btn_PiciSendSMS.Enabled = true;
+                Invoke((MethodInvoker)delegate { btn_PiciSendSMS.Enabled = true; });
             }
         }
         #endregion

@@ -173,8 +173,9 @@ namespace dranevan
                     MessageBox.Show("日期区间选择有错，请重新选择查询日期的区间！");
                     return;
                 }
-                // Dates go in as #...# literals built from ToShortDateString.
-                sqlCmd += string.Format(" and verify_date>=#{0}# and verify_date<=#{1}#", dtpFrom.Value.ToShortDateString(), dtpTo.Value.ToShortDateString());
+                // Dates go in as #...# literals built from ToShortDateString; the range ends at the
+                // start of the day after the end date.
+                sqlCmd += string.Format(" and verify_date>=#{0}# and verify_date<#{1}#", dtpFrom.Value.ToShortDateString(), dtpTo.Value.AddDays(1).ToShortDateString());
             }
             //OK，执行过滤
             fillLqInfo(sqlCmd);
@@ -655,7 +656,7 @@ namespace dranevan
             }
             catch (Exception ex)
             {
-                string error = ex.Message;
+                MessageBox.Show("错误信息：" + ex.Message);
             }
 
 

@@ -160,8 +160,9 @@ namespace dranevan
                     return;
                 }
 
-                // ToShortDateString drops the time, so the range compares whole days.
-                sql += string.Format(" and sales_orderinfo_date >= #{0}#  and sales_orderinfo_date <= #{1}#", dtpFrom.Value.ToShortDateString(), dtpTo.Value.ToShortDateString());
+                // ToShortDateString drops the time, so the range compares whole days, up to the
+                // start of the day after the end date.
+                sql += string.Format(" and sales_orderinfo_date >= #{0}#  and sales_orderinfo_date < #{1}#", dtpFrom.Value.ToShortDateString(), dtpTo.Value.AddDays(1).ToShortDateString());
             }
 
             lvDetails.Items.Clear();
@@ -191,8 +192,8 @@ namespace dranevan
 
             else
             {
-                // CalcTotalPrice does nothing when lvDetails is empty, so lvLq keeps its previous
-                // counts and totals.
+                // With lvDetails empty, CalcTotalPrice sets the priced packages' counts and totals
+                // to zero.
                 CalcPrice();
                 CalcTotalPrice();
                 ShowTotalPrice();
@@ -245,7 +246,8 @@ namespace dranevan
         }
         private void CalcTotalPrice()
         {
-            if (lvDetails.Items.Count > 0)
+            // With no orders listed, every priced package drops to a count and total of zero.
+            if (lvLq.Items.Count > 0)
             {
 
                 // Every type starts at zero so that += below always finds its key.

@@ -183,7 +183,7 @@ namespace dranevan
 
 					for(int i=0;i<iCount;i++)
 					{
-						fillLv(arrcExpressNumber[i],ForAccess.sf_express_name,System.DateTime.Now.ToString(),"未使用");						
+						fillLv(arrcExpressNumber[i],ForAccess.sf_express_name,strLocalDate,"未使用");						
 					}
 			    }
 				catch(Exception onDbError)
@@ -242,7 +242,7 @@ namespace dranevan
 			if(bSelDate)
 			{
 				// Access date literals are enclosed in #.
-				strSql +=string.Format(" and local_express_date>=#{0}# and local_express_date<=#{1}#",dtpFrom.Value.ToShortDateString(),dtpTo.Value.ToShortDateString());
+				strSql +=string.Format(" and local_express_date>=#{0}# and local_express_date<#{1}#",dtpFrom.Value.ToShortDateString(),dtpTo.Value.AddDays(1).ToShortDateString());
 			}
 			ForAccess forAcc=new ForAccess();
 			DataSet ds=forAcc.getDateSet(strSql);
@@ -280,7 +280,11 @@ namespace dranevan
 			string strErr="";
 			string strSql=string.Format("delete from local_express where local_express_is_used=False");
 			ForAccess forAcc=new ForAccess();
-			forAcc.insertData(strSql, ref strErr);
+			if(!forAcc.insertData(strSql, ref strErr))
+			{
+				MessageBox.Show("删除未被分配使用的快递单号失败：" + strErr);
+				return ;
+			}
 			MessageBox.Show("未被分配使用的快递单号已经成功删除，谢谢！");			
 			// Re-runs the current query so the list reflects the deletion.
 			btnQuery_Click(sender,e);

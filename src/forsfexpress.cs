@@ -79,10 +79,9 @@ namespace dranevan
                 ev.Graphics.DrawString(s, font3, brush, (PointF) point);
                 point = new Point(0x5f, 330);
                 s = this.SF_dt.Rows[SF_CurrentPage]["sales_orderinfo_address"].ToString();
-                // The test is for more than 20 characters, but the split falls at 12. A
-                // 25-character recipient address prints as lines of 12 and 13, and one of exactly
-                // 20 stays on a single line.
-                if (s.Length > 20)
+                // The recipient prints in the larger font, so the split falls at 12 characters. A
+                // 25-character recipient address prints as lines of 12 and 13.
+                if (s.Length > 12)
                 {
                     s = s.Substring(0, 12) + "\r\n" + s.Substring(12);
                 }
@@ -97,15 +96,23 @@ namespace dranevan
                 ForAccess access = new ForAccess();
                 // The row is marked printed while the page is being drawn, before the print job is
                 // known to reach the printer. A cancelled or failed job still leaves earlier
-                // labels flagged with sales_is_print=1. The errMsg filled by insertData is never
-                // read, so a failed update goes unreported.
+                // labels flagged with sales_is_print=1. A failed update is reported by the catch
+                // below and stops printing at this label.
                 string sql = string.Format("update sales set sales_is_print=1,sales_print_date='{0}' where sales_express_number='{1}'", EscapeSql(DateTime.Now.ToString()), EscapeSql(this.SF_dt.Rows[SF_CurrentPage]["sales_express_number"].ToString()));
-                access.insertData(sql, ref errMsg);
+                if (!access.insertData(sql, ref errMsg))
+                    throw new Exception(errMsg);
             }
             catch (Exception exception)
             {
                 MessageBox.Show("必要时请记录以下错误信息，打印时发生错误\r\n详细错误：" + exception.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
+            }
+            finally
+            {
+                font.Dispose();
+                font3.Dispose();
+                font4.Dispose();
+                brush.Dispose();
             }
             SF_CurrentPage++;
             // SF_CurrentPage advances only after a page draws without error; the catch above

@@ -26,7 +26,7 @@ namespace dranevan {
         private void fillLv(string code,string jxsid,string lqtype) {
             // D4 pads to four digits, so 7 shows as "0007". Values above 9999 show all their
             // digits.
-            ListViewItem lv = new ListViewItem(new string[] { (++index).ToString("D4"), code, jxsid,lqtype });
+            ListViewItem lv = new ListViewItem(new string[] { (lvFh.Items.Count + 1).ToString("D4"), code, jxsid,lqtype });
             lvFh.Items.Add(lv);
         }
 
@@ -243,7 +243,10 @@ namespace dranevan {
             string msg = "";
             string sql = string.Format("delete from zentelix_jxs where jxs_id='{0}'", SqlText(idvalue));
             dranevan.ForAccess fa = new dranevan.ForAccess();
-            fa.insertData(sql, ref msg);
+            if (!fa.insertData(sql, ref msg)) {
+                MessageBox.Show("删除失败：" + msg);
+                return;
+            }
 
             MessageBox.Show("删除成功");
             lvJxs.Items.Clear();
@@ -269,7 +272,10 @@ namespace dranevan {
             // The voucher type text itself is the key, so every row with this type is deleted.
             string sql = string.Format("delete from zentelix_quan where quan_type='{0}'", SqlText(idvalue));
             dranevan.ForAccess fa = new dranevan.ForAccess();
-            fa.insertData(sql, ref msg);
+            if (!fa.insertData(sql, ref msg)) {
+                MessageBox.Show("删除失败：" + msg);
+                return;
+            }
 
             MessageBox.Show("删除成功");
             lvType.Items.Clear();

@@ -21,10 +21,11 @@ namespace dranevan.Tests
 
             Field<CheckBox>(form, "cbSelDate").Checked = true;
             Field<DateTimePicker>(form, "dtpFrom").Value = DateTime.Today;
-            Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddDays(1);
+            Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today;
             Click(form, "btnQuery_Click");
             Assert.Equal(5, list.Items.Count);
-            Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today;
+            Field<DateTimePicker>(form, "dtpFrom").Value = DateTime.Today.AddDays(-2);
+            Field<DateTimePicker>(form, "dtpTo").Value = DateTime.Today.AddDays(-1);
             Assert.Equal(new[] { "没有对应的单号数据，请设定正确的查询条件" }, Click(form, "btnQuery_Click"));
 
             Sql("update local_express set local_express_is_used=True where local_express_number='123456789033'");

@@ -123,6 +123,26 @@ namespace dranevan.Tests
             }));
             Assert.Equal(new[] { "1", "50" }, new[] { types.Items[1].SubItems[3].Text, types.Items[1].SubItems[4].Text });
             Assert.Equal("总价格：250", Field<Label>(form, "lbTotalPrice").Text);
+
+            Field<CheckBox>(form, "cbUseDate").Checked = true;
+            Field<DateTimePicker>(form, "dtpFrom").Value = new DateTime(2026, 12, 2);
+            Field<DateTimePicker>(form, "dtpTo").Value = new DateTime(2026, 12, 5);
+            Assert.Empty(Click(form, "btnQuery_Click"));
+            Assert.Equal("总价格：150", Field<Label>(form, "lbTotalPrice").Text);
+            Field<DateTimePicker>(form, "dtpTo").Value = new DateTime(2026, 12, 4);
+            Assert.Equal(new[] { "没有对应数据！" }, Click(form, "btnQuery_Click"));
+            Assert.Equal(new[] { "0", "0" }, Column(types, 3));
+            Assert.Equal("总价格：0", Field<Label>(form, "lbTotalPrice").Text);
+        }
+
+        [Fact]
+        public void ReadsAnyKeyOfAnIniSection()
+        {
+            System.IO.File.WriteAllLines("set.ini", new[] { "[a]", "port=1", "[db]", "host=h", "port=8" });
+            string value = "";
+            Assert.True(OpIni.readIni("set.ini", "db", "port", ref value));
+            Assert.Equal("8", value);
+            Assert.False(OpIni.readIni("set.ini", "db", "name", ref value));
         }
 
         [Fact]

@@ -21,7 +21,17 @@ namespace dranevan.Tests
             SendSms form = new SendSms();
             Assert.Equal(new[] { "为了便于发送短信，请先添加短信模板，谢谢！", "无法发送短信，错误代码：0x3280！\r\n请联系示例科技有限公司，24小时支持电话：100-0000-0000，谢谢！" }, Click(form, "SendSms_Load"));
 
-            Field<TextBox>(form, "txtSmsTemplate").Text = "{%收件人%}您好，您的礼券{%礼券编号%}已发货，顺丰单号{%快递单号%}";
+            TextBox template = Field<TextBox>(form, "txtSmsTemplate");
+            template.Text = "您好，您的礼券已发货，顺丰单号";
+            foreach (string[] insert in new[] { new[] { "btnInsertName_Click", "您好" }, new[] { "btnInsertCardnumber_Click", "已发货" }, new[] { "btnInsertExpressid_Click", "" } })
+            {
+                int at = insert[1] == "" ? template.Text.Length : template.Text.IndexOf(insert[1]);
+                template.SelectionStart = at;
+                int length = template.Text.Length;
+                Click(form, insert[0]);
+                Assert.Equal(new[] { at + template.Text.Length - length, 0 }, new[] { template.SelectionStart, template.SelectionLength });
+            }
+            Assert.Equal("{%收件人%}您好，您的礼券{%礼券编号%}已发货，顺丰单号{%快递单号%}", template.Text);
             Assert.EndsWith("刘德华您好，您的礼券11112222333344445555已发货，顺丰单号AAABBBCCCDDD", Field<TextBox>(form, "txtPreview").Text);
             Assert.Equal(new[] { "新的短信模板保存成功，谢谢！" }, Click(form, "btnSaveSmsTemplate_Click"));
             Assert.Equal("{%收件人%}您好，您的礼券{%礼券编号%}已发货，顺丰单号{%快递单号%}", Rows("select * from sms_template")[0][0]);
@@ -51,6 +61,7 @@ namespace dranevan.Tests
         public void RefusesATemplateLongerThanSeventyCharacters()
         {
             SendSms form = new SendSms();
+            Assert.Equal(new[] { "无法保存，预计短信内容长度大于70字符或者长度为零，请修改后保存！" }, Click(form, "btnSaveSmsTemplate_Click"));
             Assert.Equal(new[] { "敬请注意，短信长度可能超过70字符，请修改！" }, Dialogs(() => Field<TextBox>(form, "txtSmsTemplate").Text = new string('好', 71)));
             Assert.Equal(new[] { "无法保存，预计短信内容长度大于70字符或者长度为零，请修改后保存！" }, Click(form, "btnSaveSmsTemplate_Click"));
             Assert.Empty(Rows("select * from sms_template"));

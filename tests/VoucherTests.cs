@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -120,6 +122,20 @@ namespace dranevan.Tests
         }
 
         [Fact]
+        public void BatchActivationReportsAServiceThatCantBeReached()
+        {
+            Voucher("P1", "b1", 0);
+            action form = Open("全部");
+            Click(form, "btnQuery_Click");
+            Select(Field<ListView>(form, "lvLq"), 0);
+            Click(form, "lvLq_Click");
+            List<string> dialogs = Click(form, "btn_PiciAction_Click");
+            Assert.Equal("是否要批量激活？", dialogs[0]);
+            Assert.StartsWith("错误信息：", dialogs[1]);
+            Assert.Equal(0, Status("P1"));
+        }
+
+        [Fact]
         public void ActivatesAndVoidsABatchWithItsReport()
         {
             StartService();
@@ -148,6 +164,29 @@ namespace dranevan.Tests
             Assert.Contains("本次作废之前，已经做了作废处理的礼券卡号信息，数量1条", report);
             Assert.EndsWith("统计得出，可以退款的礼券卡号数量为：2张", report);
             Assert.Equal(new long[] { 2, 2, 2 }, new[] { Status("P1"), Status("P2"), Status("P3") });
+        }
+
+        [Fact]
+        public void SavingTheReportOverAnEarlierFileReplacesIt()
+        {
+            PiliangAction report = new PiliangAction();
+            report.DataText = "本次批量激活处理，全部激活成功。";
+            string name = null;
+            List<string> dialogs = Click(report, "btnSaveFile_Click", f =>
+            {
+                Func<Control, IEnumerable<Control>> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(all(child)));
+                Button save = all(f).OfType<Button>().FirstOrDefault(c => c.Text == "Save");
+                if (save == null)
+                    return DialogResult.Yes;
+                ComboBox file = all(f).OfType<ComboBox>().First(c => c.Text.EndsWith(".txt"));
+                file.Text = name = Path.GetFullPath(file.Text);
+                File.WriteAllText(name, "上一次保存的、更长的批量处理结果");
+                f.BeginInvoke((Action)save.PerformClick);
+                return DialogResult.None;
+            });
+            Assert.Equal("数据保存成功！", dialogs.Last());
+            Assert.Equal(report.DataText + Environment.NewLine, File.ReadAllText(name, System.Text.Encoding.Default));
         }
     }
 }
