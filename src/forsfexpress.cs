@@ -1,16 +1,10 @@
 namespace dranevan
 {
-    using dranevan.zentelix;
     using System;
-    using System.CodeDom;
-    using System.CodeDom.Compiler;
-    using System.ComponentModel;
     using System.Data;
     using System.Drawing;
     using System.Drawing.Printing;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using System.Xml.Serialization;
 
     internal class forsfexpress : Form
     {
@@ -38,30 +32,26 @@ namespace dranevan
 
         private void printSF_PrintPage(object sender, PrintPageEventArgs ev)
         {
-            // Positions are in the PrintPageEventArgs graphics units, and the layout is fixed. The
-            // hex X values 0x5f (95) and Y values 0x91 (145), 0xeb (235) and 0x131 (305) fall
-            // between the decimal coordinates around them.
+            // Positions are in the PrintPageEventArgs graphics units, and the layout is fixed.
             Font font = new Font("宋体", 9f, FontStyle.Regular);
-            new Font("宋体", 12f, FontStyle.Regular);
-            Font font3 = new Font("宋体", 13f, FontStyle.Bold);
-            Font font4 = new Font("宋体", 13f, FontStyle.Regular);
+            Font boldFont = new Font("宋体", 13f, FontStyle.Bold);
+            Font largeFont = new Font("宋体", 13f, FontStyle.Regular);
             Brush brush = new SolidBrush(Color.Black);
-            new Pen(Color.Black);
             Point point = new Point(10, 10);
             try
             {
                 point = new Point(170, 30);
                 string s = "快递单号:" + this.SF_dt.Rows[SF_CurrentPage]["sales_express_number"].ToString();
-                ev.Graphics.DrawString(s, font, brush, (PointF) point);
-                point = new Point(0x5f, 120);
+                ev.Graphics.DrawString(s, font, brush, point);
+                point = new Point(95, 120);
                 // Sender details are always read from row 0 of the first table in
                 // dzxfh.companyinfo_ds. If that table is empty, the exception is caught below and
                 // printing stops on this page.
                 s = dzxfh.companyinfo_ds.Tables[0].Rows[0]["companyinfo_ca"].ToString() + "\t打印日期：" + DateTime.Now.ToString();
-                ev.Graphics.DrawString(s, font, brush, (PointF) point);
-                point = new Point(0x5f, 0x91);
+                ev.Graphics.DrawString(s, font, brush, point);
+                point = new Point(95, 145);
                 s = dzxfh.companyinfo_ds.Tables[0].Rows[0]["companyinfo_name"].ToString() + "\t" + dzxfh.companyinfo_ds.Tables[0].Rows[0]["companyinfo_contact"].ToString();
-                ev.Graphics.DrawString(s, font, brush, (PointF) point);
+                ev.Graphics.DrawString(s, font, brush, point);
                 point = new Point(80, 180);
                 s = dzxfh.companyinfo_ds.Tables[0].Rows[0]["companyinfo_address"].ToString();
                 // Sender addresses longer than 20 characters are split after character 20. For
@@ -70,14 +60,14 @@ namespace dranevan
                 {
                     s = s.Substring(0, 20) + "\r\n" + s.Substring(20);
                 }
-                ev.Graphics.DrawString(s, font, brush, (PointF) point);
-                point = new Point(80, 0xeb);
+                ev.Graphics.DrawString(s, font, brush, point);
+                point = new Point(80, 235);
                 s = dzxfh.companyinfo_ds.Tables[0].Rows[0]["companyinfo_ac"].ToString() + "\t\t" + dzxfh.companyinfo_ds.Tables[0].Rows[0]["companyinfo_phone"].ToString() + "\t\t是";
-                ev.Graphics.DrawString(s, font, brush, (PointF) point);
-                point = new Point(100, 0x131);
+                ev.Graphics.DrawString(s, font, brush, point);
+                point = new Point(100, 305);
                 s = this.SF_dt.Rows[SF_CurrentPage]["sales_oderinfo_user"].ToString();
-                ev.Graphics.DrawString(s, font3, brush, (PointF) point);
-                point = new Point(0x5f, 330);
+                ev.Graphics.DrawString(s, boldFont, brush, point);
+                point = new Point(95, 330);
                 s = this.SF_dt.Rows[SF_CurrentPage]["sales_orderinfo_address"].ToString();
                 // The recipient prints in the larger font, so the split falls at 12 characters. A
                 // 25-character recipient address prints as lines of 12 and 13.
@@ -85,13 +75,13 @@ namespace dranevan
                 {
                     s = s.Substring(0, 12) + "\r\n" + s.Substring(12);
                 }
-                ev.Graphics.DrawString(s, font3, brush, (PointF) point);
+                ev.Graphics.DrawString(s, boldFont, brush, point);
                 point = new Point(140, 380);
                 s = this.SF_dt.Rows[SF_CurrentPage]["sales_orderinfo_phone"].ToString();
-                ev.Graphics.DrawString(s, font3, brush, (PointF) point);
+                ev.Graphics.DrawString(s, boldFont, brush, point);
                 point = new Point(90, 450);
                 s = this.SF_dt.Rows[SF_CurrentPage]["sales_orderinfo_type"].ToString() + "\t数量：1";
-                ev.Graphics.DrawString(s, font4, brush, (PointF) point);
+                ev.Graphics.DrawString(s, largeFont, brush, point);
                 string errMsg = "";
                 ForAccess access = new ForAccess();
                 // The row is marked printed while the page is being drawn, before the print job is
@@ -110,8 +100,8 @@ namespace dranevan
             finally
             {
                 font.Dispose();
-                font3.Dispose();
-                font4.Dispose();
+                boldFont.Dispose();
+                largeFont.Dispose();
                 brush.Dispose();
             }
             SF_CurrentPage++;
@@ -153,15 +143,15 @@ namespace dranevan
                     // HasMorePages is set. The handler therefore reads the row at SF_CurrentPage
                     // and then advances it.
                     this.SFpd.PrintPage += new PrintPageEventHandler(this.printSF_PrintPage);
-                    PrintDialog dialog = new PrintDialog();
-                    dialog.Document = this.SFpd;
+                    PrintDialog printDialog = new PrintDialog();
+                    printDialog.Document = this.SFpd;
                     // Printing runs only when both the printer dialog and the page setup dialog
                     // return OK. Cancelling either one prints nothing and updates no rows.
-                    if (dialog.ShowDialog() == DialogResult.OK)
+                    if (printDialog.ShowDialog() == DialogResult.OK)
                     {
-                        PageSetupDialog dialog2 = new PageSetupDialog();
-                        dialog2.Document = this.SFpd;
-                        if (dialog2.ShowDialog() == DialogResult.OK)
+                        PageSetupDialog setupDialog = new PageSetupDialog();
+                        setupDialog.Document = this.SFpd;
+                        if (setupDialog.ShowDialog() == DialogResult.OK)
                         {
                             this.SFpd.Print();
                         }
@@ -258,27 +248,27 @@ namespace dranevan
             column.ColumnName = "sales_send_sms";
             column.DefaultValue = "";
             table.Columns.Add(column);
-            string express_number = FirstExpressNumber.ToString();
+            string express_number = FirstExpressNumber;
             for (int i = 0; i < ExpressCount; i++)
             {
                 sql = string.Format("select * from sales where sales_express_number='{0}'", EscapeSql(express_number));
                 ForAccess access = new ForAccess();
-                DataSet set = access.getDateSet(sql);
+                DataSet ds = access.getDateSet(sql);
                 // Only the first matching row is used. If one tracking number has several sales
                 // rows, the rest are ignored.
-                if ((set != null) && (set.Tables[0].Rows.Count != 0))
+                if ((ds != null) && (ds.Tables[0].Rows.Count != 0))
                 {
                     DataRow row = table.NewRow();
-                    row["sales_express_number"] = set.Tables[0].Rows[0]["sales_express_number"].ToString();
-                    row["sales_oderinfo_user"] = set.Tables[0].Rows[0]["sales_oderinfo_user"].ToString();
-                    row["sales_orderinfo_address"] = set.Tables[0].Rows[0]["sales_orderinfo_address"].ToString();
-                    row["sales_orderinfo_phone"] = set.Tables[0].Rows[0]["sales_orderinfo_phone"].ToString();
-                    row["sales_orderinfo_type"] = set.Tables[0].Rows[0]["sales_orderinfo_type"].ToString();
-                    row["sales_orderinfo_ipaddress"] = set.Tables[0].Rows[0]["sales_orderinfo_ipaddress"].ToString();
-                    row["sales_orderinfo_ewm"] = set.Tables[0].Rows[0]["sales_orderinfo_ewm"].ToString();
-                    row["sales_orderinfo_fwm"] = set.Tables[0].Rows[0]["sales_orderinfo_fwm"].ToString();
-                    row["sales_orderinfo_date"] = set.Tables[0].Rows[0]["sales_orderinfo_date"].ToString();
-                    row["sales_send_sms"] = set.Tables[0].Rows[0]["sales_send_sms"].ToString();
+                    row["sales_express_number"] = ds.Tables[0].Rows[0]["sales_express_number"].ToString();
+                    row["sales_oderinfo_user"] = ds.Tables[0].Rows[0]["sales_oderinfo_user"].ToString();
+                    row["sales_orderinfo_address"] = ds.Tables[0].Rows[0]["sales_orderinfo_address"].ToString();
+                    row["sales_orderinfo_phone"] = ds.Tables[0].Rows[0]["sales_orderinfo_phone"].ToString();
+                    row["sales_orderinfo_type"] = ds.Tables[0].Rows[0]["sales_orderinfo_type"].ToString();
+                    row["sales_orderinfo_ipaddress"] = ds.Tables[0].Rows[0]["sales_orderinfo_ipaddress"].ToString();
+                    row["sales_orderinfo_ewm"] = ds.Tables[0].Rows[0]["sales_orderinfo_ewm"].ToString();
+                    row["sales_orderinfo_fwm"] = ds.Tables[0].Rows[0]["sales_orderinfo_fwm"].ToString();
+                    row["sales_orderinfo_date"] = ds.Tables[0].Rows[0]["sales_orderinfo_date"].ToString();
+                    row["sales_send_sms"] = ds.Tables[0].Rows[0]["sales_send_sms"].ToString();
                     table.Rows.Add(row);
                 }
                 else
