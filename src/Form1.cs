@@ -11,7 +11,7 @@ namespace dranevan
 	/// </summary>
 	public class Form1 : System.Windows.Forms.Form
 	{
-        TaskbarNotifier taskbarNotifier2;
+        TaskbarNotifier taskbarNotifier;
         private System.Windows.Forms.Timer timer_func;
 		/// <summary>
 		/// 必需的设计器变量。
@@ -50,10 +50,10 @@ namespace dranevan
 		{
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
-            this.btnFahuo = new System.Windows.Forms.Button();
-            this.btnAddProduct = new System.Windows.Forms.Button();
-            this.btnTuihuo = new System.Windows.Forms.Button();
-            this.btnUpload = new System.Windows.Forms.Button();
+            this.btnAddExpressNumber = new System.Windows.Forms.Button();
+            this.btnSenderInfo = new System.Windows.Forms.Button();
+            this.btnDelivery = new System.Windows.Forms.Button();
+            this.btnQueryOrders = new System.Windows.Forms.Button();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.lbSoftwareName = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
@@ -74,45 +74,45 @@ namespace dranevan
             this.cmsMenu.SuspendLayout();
             this.SuspendLayout();
             // 
-            // btnFahuo
+            // btnAddExpressNumber
             // 
-            this.btnFahuo.Location = new System.Drawing.Point(62, 185);
-            this.btnFahuo.Name = "btnFahuo";
-            this.btnFahuo.Size = new System.Drawing.Size(147, 78);
-            this.btnFahuo.TabIndex = 3;
-            this.btnFahuo.Text = "添加新快递单号";
-            this.btnFahuo.UseVisualStyleBackColor = true;
-            this.btnFahuo.Click += new System.EventHandler(this.btnFahuo_Click);
+            this.btnAddExpressNumber.Location = new System.Drawing.Point(62, 185);
+            this.btnAddExpressNumber.Name = "btnAddExpressNumber";
+            this.btnAddExpressNumber.Size = new System.Drawing.Size(147, 78);
+            this.btnAddExpressNumber.TabIndex = 3;
+            this.btnAddExpressNumber.Text = "添加新快递单号";
+            this.btnAddExpressNumber.UseVisualStyleBackColor = true;
+            this.btnAddExpressNumber.Click += new System.EventHandler(this.btnAddExpressNumber_Click);
             // 
-            // btnAddProduct
+            // btnSenderInfo
             // 
-            this.btnAddProduct.Location = new System.Drawing.Point(62, 281);
-            this.btnAddProduct.Name = "btnAddProduct";
-            this.btnAddProduct.Size = new System.Drawing.Size(147, 78);
-            this.btnAddProduct.TabIndex = 6;
-            this.btnAddProduct.Text = "设置发件人信息";
-            this.btnAddProduct.UseVisualStyleBackColor = true;
-            this.btnAddProduct.Click += new System.EventHandler(this.btnAddProduct_Click);
+            this.btnSenderInfo.Location = new System.Drawing.Point(62, 281);
+            this.btnSenderInfo.Name = "btnSenderInfo";
+            this.btnSenderInfo.Size = new System.Drawing.Size(147, 78);
+            this.btnSenderInfo.TabIndex = 6;
+            this.btnSenderInfo.Text = "设置发件人信息";
+            this.btnSenderInfo.UseVisualStyleBackColor = true;
+            this.btnSenderInfo.Click += new System.EventHandler(this.btnSenderInfo_Click);
             // 
-            // btnTuihuo
+            // btnDelivery
             // 
-            this.btnTuihuo.Location = new System.Drawing.Point(62, 87);
-            this.btnTuihuo.Name = "btnTuihuo";
-            this.btnTuihuo.Size = new System.Drawing.Size(147, 78);
-            this.btnTuihuo.TabIndex = 0;
-            this.btnTuihuo.Text = "礼券产品发货";
-            this.btnTuihuo.UseVisualStyleBackColor = true;
-            this.btnTuihuo.Click += new System.EventHandler(this.btnTuihuo_Click);
+            this.btnDelivery.Location = new System.Drawing.Point(62, 87);
+            this.btnDelivery.Name = "btnDelivery";
+            this.btnDelivery.Size = new System.Drawing.Size(147, 78);
+            this.btnDelivery.TabIndex = 0;
+            this.btnDelivery.Text = "礼券产品发货";
+            this.btnDelivery.UseVisualStyleBackColor = true;
+            this.btnDelivery.Click += new System.EventHandler(this.btnDelivery_Click);
             // 
-            // btnUpload
+            // btnQueryOrders
             // 
-            this.btnUpload.Location = new System.Drawing.Point(232, 281);
-            this.btnUpload.Name = "btnUpload";
-            this.btnUpload.Size = new System.Drawing.Size(147, 78);
-            this.btnUpload.TabIndex = 7;
-            this.btnUpload.Text = "订单数据查询";
-            this.btnUpload.UseVisualStyleBackColor = true;
-            this.btnUpload.Click += new System.EventHandler(this.btnUpload_Click);
+            this.btnQueryOrders.Location = new System.Drawing.Point(232, 281);
+            this.btnQueryOrders.Name = "btnQueryOrders";
+            this.btnQueryOrders.Size = new System.Drawing.Size(147, 78);
+            this.btnQueryOrders.TabIndex = 7;
+            this.btnQueryOrders.Text = "订单数据查询";
+            this.btnQueryOrders.UseVisualStyleBackColor = true;
+            this.btnQueryOrders.Click += new System.EventHandler(this.btnQueryOrders_Click);
             // 
             // pictureBox1
             // 
@@ -274,12 +274,12 @@ namespace dranevan
             this.Controls.Add(this.btnCaiwu);
             this.Controls.Add(this.btnVerify);
             this.Controls.Add(this.btnSendSMS);
-            this.Controls.Add(this.btnUpload);
-            this.Controls.Add(this.btnTuihuo);
+            this.Controls.Add(this.btnQueryOrders);
+            this.Controls.Add(this.btnDelivery);
             this.Controls.Add(this.btnActionCard);
-            this.Controls.Add(this.btnAddProduct);
+            this.Controls.Add(this.btnSenderInfo);
             this.Controls.Add(this.btnAddJxs);
-            this.Controls.Add(this.btnFahuo);
+            this.Controls.Add(this.btnAddExpressNumber);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
@@ -296,10 +296,10 @@ namespace dranevan
 		}
 		#endregion
 
-        private System.Windows.Forms.Button btnFahuo;
-        private System.Windows.Forms.Button btnAddProduct;
-        private System.Windows.Forms.Button btnTuihuo;
-        private System.Windows.Forms.Button btnUpload;
+        private System.Windows.Forms.Button btnAddExpressNumber;
+        private System.Windows.Forms.Button btnSenderInfo;
+        private System.Windows.Forms.Button btnDelivery;
+        private System.Windows.Forms.Button btnQueryOrders;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Label lbSoftwareName;
         private System.Windows.Forms.Label label2;
@@ -327,17 +327,17 @@ namespace dranevan
             if (timer_func.Enabled == true) timer_func.Enabled = false;
             try
             {
-                zentelix.mfc mys = new zentelix.mfc();
+                zentelix.mfc remote = new zentelix.mfc();
 
                 int haveData = 0;
                 // A fresh GUID is generated for every check, so no two requests carry the same
                 // first field.
-                string  my_MAC_ID = System.Guid.NewGuid().ToString("N");
+                string  my_guid = System.Guid.NewGuid().ToString("N");
                 // haveData is only filled in through the ref argument. The notifier is shown only
                 // when V87 returns true.
-                if (mys.V87(ForAccess.EncodeString("ENCODE_KEY_PLACEHOLDER",my_MAC_ID + ForAccess.col_seprater + "alex" + ForAccess.col_seprater + "lee" + ForAccess.col_seprater + ForAccess.LoginName),ref haveData))
+                if (remote.V87(ForAccess.EncodeString("ENCODE_KEY_PLACEHOLDER",my_guid + ForAccess.col_seprater + "alex" + ForAccess.col_seprater + "lee" + ForAccess.col_seprater + ForAccess.LoginName),ref haveData))
                 {
-                    taskbarNotifier2.Show("友情提醒", string.Format("您好有{0}笔新的订单，请及时处理！", haveData), 500, 30000, 500);
+                    taskbarNotifier.Show("友情提醒", string.Format("您好有{0}笔新的订单，请及时处理！", haveData), 500, 30000, 500);
                 }
             }
             catch (Exception err)
@@ -367,17 +367,17 @@ namespace dranevan
                 return;
             }
             lbSoftwareName.Text = "瑞信礼券自动提货系统" + ForAccess.CurVersion;
-            taskbarNotifier2 = new TaskbarNotifier();
-            taskbarNotifier2.SetBackgroundBitmap(new Bitmap(this.GetType(), "skin2.bmp"), Color.FromArgb(255, 0, 255));
-            taskbarNotifier2.SetCloseBitmap(new Bitmap(this.GetType(), "close2.bmp"), Color.FromArgb(255, 0, 255), new Point(300, 74));
-            taskbarNotifier2.TitleRectangle = new Rectangle(123, 80, 176, 16);
-            taskbarNotifier2.ContentRectangle = new Rectangle(116, 97, 197, 22);
-            taskbarNotifier2.CloseClickable = true;
-            taskbarNotifier2.TitleClickable = true;
-            taskbarNotifier2.ContentClickable = true;
-            taskbarNotifier2.EnableSelectionRectangle = true;
-            taskbarNotifier2.KeepVisibleOnMousOver = true;
-            taskbarNotifier2.ReShowOnMouseOver = true;
+            taskbarNotifier = new TaskbarNotifier();
+            taskbarNotifier.SetBackgroundBitmap(new Bitmap(this.GetType(), "skin2.bmp"), Color.FromArgb(255, 0, 255));
+            taskbarNotifier.SetCloseBitmap(new Bitmap(this.GetType(), "close2.bmp"), Color.FromArgb(255, 0, 255), new Point(300, 74));
+            taskbarNotifier.TitleRectangle = new Rectangle(123, 80, 176, 16);
+            taskbarNotifier.ContentRectangle = new Rectangle(116, 97, 197, 22);
+            taskbarNotifier.CloseClickable = true;
+            taskbarNotifier.TitleClickable = true;
+            taskbarNotifier.ContentClickable = true;
+            taskbarNotifier.EnableSelectionRectangle = true;
+            taskbarNotifier.KeepVisibleOnMousOver = true;
+            taskbarNotifier.ReShowOnMouseOver = true;
             // The timer is created here rather than in InitializeComponent, so it exists only
             // after a successful login. It is not added to components.
             this.timer_func = new System.Windows.Forms.Timer();
@@ -387,7 +387,7 @@ namespace dranevan
             this.timer_func.Enabled = true;
         }
 
-        private void btnFahuo_Click(object sender, System.EventArgs e)
+        private void btnAddExpressNumber_Click(object sender, System.EventArgs e)
         {
             var dlg = new express();
             dlg.ShowDialog();
@@ -399,19 +399,19 @@ namespace dranevan
             dlg.Show();
         }
 
-        private void btnAddProduct_Click(object sender, System.EventArgs e)
+        private void btnSenderInfo_Click(object sender, System.EventArgs e)
         {
             var dlg = new AddCompanyInfo();
             dlg.ShowDialog();
         }
 
-        private void btnTuihuo_Click(object sender, System.EventArgs e)
+        private void btnDelivery_Click(object sender, System.EventArgs e)
         {
             var dlg = new dzxfh();
             dlg.ShowDialog();
         }
 
-        private void btnUpload_Click(object sender, System.EventArgs e)
+        private void btnQueryOrders_Click(object sender, System.EventArgs e)
         {
             var dlg = new ListInfo();
             dlg.ShowDialog();

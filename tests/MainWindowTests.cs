@@ -53,7 +53,7 @@ namespace dranevan.Tests
             StartService("ORD1,880001,王小明,礼盒A", "ORD2,880002,李红,礼盒B");
             Form1 main = SignedIn();
             Assert.Empty(Click(main, "CheckIsHaveNewOrder"));
-            TaskbarNotifier popup = Field<TaskbarNotifier>(main, "taskbarNotifier2");
+            TaskbarNotifier popup = Field<TaskbarNotifier>(main, "taskbarNotifier");
             Assert.True(popup.Visible);
             Assert.Equal("您好有2笔新的订单，请及时处理！", Field<string>(popup, "contentText"));
             Assert.True(Field<Timer>(main, "timer_func").Enabled);
@@ -67,7 +67,7 @@ namespace dranevan.Tests
             Form1 main = SignedIn();
             Dispose();
             Assert.Equal(new[] { "检查是否有新订单时，发生错误！请检查您的网络是否畅通" }, Click(main, "CheckIsHaveNewOrder"));
-            Assert.False(Field<TaskbarNotifier>(main, "taskbarNotifier2").Visible);
+            Assert.False(Field<TaskbarNotifier>(main, "taskbarNotifier").Visible);
             Assert.True(Field<Timer>(main, "timer_func").Enabled);
             main.Dispose();
         }
