@@ -13,8 +13,8 @@ namespace dranevan
 
         private void AddCompanyInfo_Load(object sender, EventArgs e)
         {
-            ForAccess fa = new ForAccess();
-            DataSet ds = fa.getDateSet("select * from companyinfo");
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet("select * from companyinfo");
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 DataRow row = ds.Tables[0].Rows[0];
@@ -31,9 +31,9 @@ namespace dranevan
         {
             string errmsg = "";
             //删除旧的发件人信息，再保存新的发件人信息
-            ForAccess fa = new ForAccess();
-            if (fa.insertData("delete from companyinfo", ref errmsg) &&
-                fa.insertData("insert into companyinfo(companyinfo_name,companyinfo_contact,companyinfo_address,companyinfo_phone,companyinfo_ca,companyinfo_ac) values(?,?,?,?,?,?)", ref errmsg,
+            ForAccess access = new ForAccess();
+            if (access.insertData("delete from companyinfo", ref errmsg) &&
+                access.insertData("insert into companyinfo(companyinfo_name,companyinfo_contact,companyinfo_address,companyinfo_phone,companyinfo_ca,companyinfo_ac) values(?,?,?,?,?,?)", ref errmsg,
                     txtName.Text.Trim(), txtContact.Text.Trim(), txtAddress.Text.Trim(), txtPhone.Text.Trim(), txtCa.Text.Trim(), txtAc.Text.Trim()))
             {
                 MessageBox.Show("发件人信息保存成功，谢谢！");

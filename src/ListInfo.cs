@@ -22,10 +22,10 @@ namespace dranevan
             string sql = rbPeople.Checked ? "select * from sales where sales_oderinfo_user like ?" : "select * from sales where sales_orderinfo_ewm like ?";
             string pattern = "%" + txtQuery.Text.Trim() + "%";
             lvSales.Items.Clear();
-            ForAccess fa = new ForAccess();
+            ForAccess access = new ForAccess();
             DataSet ds = cbUseDate.Checked
-                ? fa.getDateSet(sql + " and sales_orderinfo_date>=? and sales_orderinfo_date<?", pattern, dtpFrom.Value.Date, dtpTo.Value.Date.AddDays(1))
-                : fa.getDateSet(sql, pattern);
+                ? access.getDateSet(sql + " and sales_orderinfo_date>=? and sales_orderinfo_date<?", pattern, dtpFrom.Value.Date, dtpTo.Value.Date.AddDays(1))
+                : access.getDateSet(sql, pattern);
             if (ds.Tables[0].Rows.Count == 0)
             {
                 MessageBox.Show("没有对应的订单数据！");
@@ -52,9 +52,9 @@ namespace dranevan
             //删除的订单保存在 delrd 里面
             string guid = (string)lvSales.SelectedItems[0].Tag;
             string errmsg = "";
-            ForAccess fa = new ForAccess();
-            if (fa.insertData("insert into delrd select * from sales where sales_guid=?", ref errmsg, guid) &&
-                fa.insertData("delete from sales where sales_guid=?", ref errmsg, guid))
+            ForAccess access = new ForAccess();
+            if (access.insertData("insert into delrd select * from sales where sales_guid=?", ref errmsg, guid) &&
+                access.insertData("delete from sales where sales_guid=?", ref errmsg, guid))
             {
                 MessageBox.Show("订单已经删除，谢谢！");
                 lvSales.Items.Remove(lvSales.SelectedItems[0]);

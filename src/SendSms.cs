@@ -53,16 +53,16 @@ namespace dranevan
 
             //执行查询方法，获得数据
             string sqlquery = string.Format("select * from zentelix_quan");
-            ForAccess WC = new ForAccess();
-            DataSet a = WC.getDateSet(sqlquery);
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet(sqlquery);
             // "不区分" always comes first and is selected by default, followed by one entry per
             // zentelix_quan row.
             cbLqType.Items.Add("不区分");
-            if (a != null && a.Tables[0].Rows.Count > 0)
+            if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
-                for (int i = 0; i < a.Tables[0].Rows.Count; i++)
+                for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
-                    cbLqType.Items.Add(a.Tables[0].Rows[i]["quan_type"].ToString());
+                    cbLqType.Items.Add(ds.Tables[0].Rows[i]["quan_type"].ToString());
                 }
             }
 
@@ -74,10 +74,10 @@ namespace dranevan
             //填充短信模板信息
             //执行查询方法，获得数据
             string sqlquery = string.Format("select * from sms_template");
-            ForAccess WC = new ForAccess();
-            DataSet a = WC.getDateSet(sqlquery);
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet(sqlquery);
             // With no template, realsendsmsTmplate stays unset and the preview stays empty.
-            if (a == null || a.Tables[0].Rows.Count <= 0)
+            if (ds == null || ds.Tables[0].Rows.Count <= 0)
             {
                 MessageBox.Show("为了便于发送短信，请先添加短信模板，谢谢！", "友情提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -86,8 +86,8 @@ namespace dranevan
             {
                 // presms becomes the preview with sample values. realsendsmsTmplate keeps the
                 // placeholders for sending.
-                presms = a.Tables[0].Rows[0]["sms_template_info"].ToString();
-                realsendsmsTmplate = a.Tables[0].Rows[0]["sms_template_info"].ToString();
+                presms = ds.Tables[0].Rows[0]["sms_template_info"].ToString();
+                realsendsmsTmplate = ds.Tables[0].Rows[0]["sms_template_info"].ToString();
                 // Setting Text fires txtSmsTemplate_TextChanged, which rebuilds the preview as
                 // well.
                 txtSmsTemplate.Text = presms;
@@ -115,11 +115,11 @@ namespace dranevan
             {
                 Random r = new Random();
                 byte[] retbyte = null;
-                mfc stnf = new mfc();
+                mfc remote = new mfc();
                 // The request starts with a new GUID prefix of 6 to 14 hex characters, since
                 // Next's upper bound is exclusive. Fields are joined with col_seprater and end
                 // with the login name.
-                bool bret = stnf.V96(ForAccess.EncodeString("<ENCODE_KEY>", System.Guid.NewGuid().ToString("N").Substring(0, r.Next(6, 15)) + ForAccess.col_seprater + "alex" +
+                bool bret = remote.V96(ForAccess.EncodeString("<ENCODE_KEY>", System.Guid.NewGuid().ToString("N").Substring(0, r.Next(6, 15)) + ForAccess.col_seprater + "alex" +
                     ForAccess.col_seprater + "lin" + ForAccess.col_seprater + ForAccess.LoginName), out retbyte);
                 if (!bret)
                 {
@@ -234,12 +234,12 @@ namespace dranevan
             string errmsg = "";
             //执行删除旧的短信模板的操作，再保存新的短信模板
             string sqlAdd = string.Format("delete from sms_template");
-            ForAccess WC = new ForAccess();
-            if (WC.insertData(sqlAdd, ref errmsg))
+            ForAccess access = new ForAccess();
+            if (access.insertData(sqlAdd, ref errmsg))
             {
                 // Single quotes are doubled to fit inside the SQL string literal.
                 sqlAdd = string.Format("insert into sms_template(sms_template_info) values('{0}')", txtSmsTemplate.Text.Replace("'", "''"));
-                if (WC.insertData(sqlAdd, ref errmsg))
+                if (access.insertData(sqlAdd, ref errmsg))
                 {
                     // Only a template that saved successfully becomes the one used for sending.
                     realsendsmsTmplate = txtSmsTemplate.Text;
@@ -308,17 +308,17 @@ namespace dranevan
             // Row numbering restarts at 1 for each new result set.
             index = 0;
 
-            ForAccess WC = new ForAccess();
-            DataSet a = WC.getDateSet(sqlquery);
-            if (a != null && a.Tables[0].Rows.Count != 0)
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet(sqlquery);
+            if (ds != null && ds.Tables[0].Rows.Count != 0)
             {
-                for (int i = 0; i < a.Tables[0].Rows.Count; i++)
+                for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
                     // Anything other than "True", including an empty value, shows as 未发送.
-                    fillLv(a.Tables[0].Rows[i]["sales_orderinfo_ewm"].ToString(),
-                        a.Tables[0].Rows[i]["sales_express_number"].ToString(), a.Tables[0].Rows[i]["sales_is_submit_sms"].ToString() == "True" ? "已发送" : "未发送",
-                        a.Tables[0].Rows[i]["sales_oderinfo_user"].ToString(), a.Tables[0].Rows[i]["sales_orderinfo_phone"].ToString(),
-                        a.Tables[0].Rows[i]["sales_orderinfo_address"].ToString(), a.Tables[0].Rows[i]["sales_guid"].ToString());
+                    fillLv(ds.Tables[0].Rows[i]["sales_orderinfo_ewm"].ToString(),
+                        ds.Tables[0].Rows[i]["sales_express_number"].ToString(), ds.Tables[0].Rows[i]["sales_is_submit_sms"].ToString() == "True" ? "已发送" : "未发送",
+                        ds.Tables[0].Rows[i]["sales_oderinfo_user"].ToString(), ds.Tables[0].Rows[i]["sales_orderinfo_phone"].ToString(),
+                        ds.Tables[0].Rows[i]["sales_orderinfo_address"].ToString(), ds.Tables[0].Rows[i]["sales_guid"].ToString());
                 }
             }
             else
@@ -356,16 +356,16 @@ namespace dranevan
                 return;
             }
 
-            ForAccess WC = new ForAccess();
-            DataSet a = WC.getDateSet(sqlquery);
-            if (a != null && a.Tables[0].Rows.Count != 0)
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet(sqlquery);
+            if (ds != null && ds.Tables[0].Rows.Count != 0)
             {
-                for (int i = 0; i < a.Tables[0].Rows.Count; i++)
+                for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
-                    fillLv(a.Tables[0].Rows[i]["sales_orderinfo_ewm"].ToString(),
-                        a.Tables[0].Rows[i]["sales_express_number"].ToString(), a.Tables[0].Rows[i]["sales_is_submit_sms"].ToString() == "True" ? "已发送" : "未发送",
-                        a.Tables[0].Rows[i]["sales_oderinfo_user"].ToString(), a.Tables[0].Rows[i]["sales_orderinfo_phone"].ToString(),
-                        a.Tables[0].Rows[i]["sales_orderinfo_address"].ToString(), a.Tables[0].Rows[i]["sales_guid"].ToString());
+                    fillLv(ds.Tables[0].Rows[i]["sales_orderinfo_ewm"].ToString(),
+                        ds.Tables[0].Rows[i]["sales_express_number"].ToString(), ds.Tables[0].Rows[i]["sales_is_submit_sms"].ToString() == "True" ? "已发送" : "未发送",
+                        ds.Tables[0].Rows[i]["sales_oderinfo_user"].ToString(), ds.Tables[0].Rows[i]["sales_orderinfo_phone"].ToString(),
+                        ds.Tables[0].Rows[i]["sales_orderinfo_address"].ToString(), ds.Tables[0].Rows[i]["sales_guid"].ToString());
                 }
             }
         }
@@ -395,16 +395,16 @@ namespace dranevan
                 return;
             }
 
-            ForAccess WC = new ForAccess();
-            DataSet a = WC.getDateSet(sqlquery);
-            if (a != null && a.Tables[0].Rows.Count != 0)
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet(sqlquery);
+            if (ds != null && ds.Tables[0].Rows.Count != 0)
             {
-                for (int i = 0; i < a.Tables[0].Rows.Count; i++)
+                for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
-                    fillLv(a.Tables[0].Rows[i]["sales_orderinfo_ewm"].ToString(),
-                        a.Tables[0].Rows[i]["sales_express_number"].ToString(), a.Tables[0].Rows[i]["sales_is_submit_sms"].ToString() == "True" ? "已发送" : "未发送",
-                        a.Tables[0].Rows[i]["sales_oderinfo_user"].ToString(), a.Tables[0].Rows[i]["sales_orderinfo_phone"].ToString(),
-                        a.Tables[0].Rows[i]["sales_orderinfo_address"].ToString(), a.Tables[0].Rows[i]["sales_guid"].ToString());
+                    fillLv(ds.Tables[0].Rows[i]["sales_orderinfo_ewm"].ToString(),
+                        ds.Tables[0].Rows[i]["sales_express_number"].ToString(), ds.Tables[0].Rows[i]["sales_is_submit_sms"].ToString() == "True" ? "已发送" : "未发送",
+                        ds.Tables[0].Rows[i]["sales_oderinfo_user"].ToString(), ds.Tables[0].Rows[i]["sales_orderinfo_phone"].ToString(),
+                        ds.Tables[0].Rows[i]["sales_orderinfo_address"].ToString(), ds.Tables[0].Rows[i]["sales_guid"].ToString());
                 }
             }
         }
@@ -446,9 +446,9 @@ namespace dranevan
             {
                 Random r = new Random();
                 byte[] retbyte = null;
-                mfc stnf = new mfc();
+                mfc remote = new mfc();
                 // The same request as on load, but the GUID prefix here is 5 to 14 characters.
-                bool bret = stnf.V96(ForAccess.EncodeString("<ENCODE_KEY>", System.Guid.NewGuid().ToString("N").Substring(0, r.Next(5, 15)) + ForAccess.col_seprater + "alex" + ForAccess.col_seprater +
+                bool bret = remote.V96(ForAccess.EncodeString("<ENCODE_KEY>", System.Guid.NewGuid().ToString("N").Substring(0, r.Next(5, 15)) + ForAccess.col_seprater + "alex" + ForAccess.col_seprater +
                     "lin" + ForAccess.col_seprater + ForAccess.LoginName), out retbyte);
                 if (!bret)
                 {
@@ -543,7 +543,7 @@ namespace dranevan
                 // control is touched through Invoke on the form's own thread.
                 Invoke((MethodInvoker)delegate { btn_PiciSendSMS.Enabled = false; });
 
-                mfc stnf = new mfc();
+                mfc remote = new mfc();
                 string outstrr = "";
                 int perCount = 10;//每次取10条
                 int TotalCount = global_list.Count;
@@ -584,7 +584,7 @@ namespace dranevan
 
                     // Each batch is sent with a GUID prefix of 6 to 11 characters, followed by the
                     // login fields and the concatenated records.
-                    if (!stnf.V72(ForAccess.EncodeString("<SUBMIT_KEY>", System.Guid.NewGuid().ToString("N").Substring(0, r.Next(6, 12)) + ForAccess.col_seprater + "alex" + ForAccess.col_seprater +
+                    if (!remote.V72(ForAccess.EncodeString("<SUBMIT_KEY>", System.Guid.NewGuid().ToString("N").Substring(0, r.Next(6, 12)) + ForAccess.col_seprater + "alex" + ForAccess.col_seprater +
                         "lin" + ForAccess.col_seprater + ForAccess.LoginName + ForAccess.col_seprater + outstrr)))
                     {
                         Invoke((MethodInvoker)delegate { System.Windows.Forms.MessageBox.Show(this, "短信提交失败，请稍后尝试重新上传，谢谢！"); });
@@ -593,14 +593,14 @@ namespace dranevan
                     else
                     {
                         string errmsg = "";
-                        ForAccess WC = new ForAccess();
+                        ForAccess access = new ForAccess();
                         for (int i = 0; i < updatelist.Count; i++)
                         {
                             // Rows are updated one at a time, and the first failure stops the
                             // whole run. The date is stored as text in the current culture's
                             // format.
                             string updatestr = string.Format("update sales set sales_is_submit_sms=1,sales_submit_sms_date='{0}' where sales_guid='{1}'", DateTime.Now.ToString(), updatelist[i]);
-                            if (!WC.insertData(updatestr, ref errmsg))
+                            if (!access.insertData(updatestr, ref errmsg))
                             {
                                 Invoke((MethodInvoker)delegate { System.Windows.Forms.MessageBox.Show(this, "严重错误：0x1120。请把错误详情告知瑞信，错误详情：" + errmsg); }); return;
                             }
@@ -656,8 +656,8 @@ namespace dranevan
             {
                 string updatestr = string.Format("update sales set sales_is_submit_sms=True,sales_submit_sms_date='{0}' where sales_guid='{1}'", DateTime.Now.ToString(), rdtoupdate);
                 string errmsg = "";
-                ForAccess WC = new ForAccess();
-                WC.insertData(updatestr, ref errmsg);
+                ForAccess access = new ForAccess();
+                access.insertData(updatestr, ref errmsg);
             }
             //同时将列表中的这个项目删除
             foreach (ListViewItem item in lvLq.SelectedItems)

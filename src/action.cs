@@ -41,8 +41,8 @@ namespace dranevan
             // filter.
             cbLqType.Items.Add("不区分产品类型");
             string sqlCmd = string.Format("select distinct quan_type from zentelix_quan");
-            ForAccess gf = new ForAccess();
-            DataSet ds = gf.getDateSet(sqlCmd);
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet(sqlCmd);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
@@ -61,8 +61,8 @@ namespace dranevan
             // dealer filter.
             cbJxs.Items.Add("不区分经销商");
             string sqlCmd = string.Format("select distinct jxs_companyname from zentelix_jxs");
-            ForAccess gf = new ForAccess();
-            DataSet ds = gf.getDateSet(sqlCmd);
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet(sqlCmd);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
@@ -92,8 +92,8 @@ namespace dranevan
             lvLq.Items.Clear();
 
             string actionstatus;
-            ForAccess gf = new ForAccess();
-            DataSet ds = gf.getDateSet(sqlCmd);
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet(sqlCmd);
             if (ds != null && ds.Tables[0].Rows.Count != 0)
             {
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
@@ -198,8 +198,8 @@ namespace dranevan
         {
             int actionstatus;
             string sqlCmd = string.Format("select * from verify where verify_barcode='{0}'", EscapeSql(strLqNumber));
-            ForAccess gf = new ForAccess();
-            DataSet ds = gf.getDateSet(sqlCmd);
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet(sqlCmd);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 // The boolean column's ToString gives "True" or "False", which maps to 1 or 0.
@@ -250,8 +250,8 @@ namespace dranevan
         private bool IsInOrderTable(string lqCard,ref string ret)
         {
             string sqlCmd = string.Format("select * from sales where sales_orderinfo_ewm='{0}'", EscapeSql(lqCard));
-            ForAccess gf = new ForAccess();
-            DataSet ds = gf.getDateSet(sqlCmd);
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet(sqlCmd);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 ret = "";
@@ -279,8 +279,8 @@ namespace dranevan
         private bool IsInDelTable(string lqCard, ref string ret)
         {
             string sqlCmd = string.Format("select * from delrd where sales_orderinfo_ewm='{0}'", EscapeSql(lqCard));
-            ForAccess gf = new ForAccess();
-            DataSet ds = gf.getDateSet(sqlCmd);
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet(sqlCmd);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 ret = "";
@@ -318,20 +318,20 @@ namespace dranevan
                     MessageBox.Show("请正确输入要激活的礼券卡号，谢谢！");
                     return;
                 }
-                mfc t = new mfc();
+                mfc remote = new mfc();
                 Random rd = new Random();
                 int mycount = 0;
                 // Guid "N" format is 32 hex digits, so prefix lengths of 5 to 11 from rd.Next(5,
                 // 12) always fit. A true result blocks the operation until the mycount new orders
                 // are handled.
-                if (t.V87(ForAccess.EncodeString("ENCODE_KEY_1", "" + System.Guid.NewGuid().ToString("N").Substring(0, rd.Next(5, 12)) + ForAccess.col_seprater + "jamie" + ForAccess.col_seprater + "lin" + ForAccess.col_seprater + ForAccess.LoginName), ref mycount))
+                if (remote.V87(ForAccess.EncodeString("ENCODE_KEY_1", "" + System.Guid.NewGuid().ToString("N").Substring(0, rd.Next(5, 12)) + ForAccess.col_seprater + "jamie" + ForAccess.col_seprater + "lin" + ForAccess.col_seprater + ForAccess.LoginName), ref mycount))
                 {
                     MessageBox.Show(string.Format("您好，有{0}笔新的订单，为了杜绝重复激活，请先处理！",mycount),"友情提醒",MessageBoxButtons.OK,MessageBoxIcon.Information);
                     return;
                 }
                 string sqlCmd = string.Format("select * from verify where verify_barcode='{0}'", EscapeSql(LqNumber));
-                ForAccess gf = new ForAccess();
-                DataSet ds = gf.getDateSet(sqlCmd);
+                ForAccess access = new ForAccess();
+                DataSet ds = access.getDateSet(sqlCmd);
                 if (ds != null && ds.Tables[0].Rows.Count > 0)
                 {
                     //之前已经，作废/提货/尚未激活/激活过一次了吗？
@@ -373,7 +373,7 @@ namespace dranevan
                         // literals, action code 1, dealer id, type, batch, login name, then the
                         // barcode list. A non-empty ret after the call is treated as a remote
                         // error.
-                        t.V85(ForAccess.EncodeString("ENCODE_KEY_2", "" + System.Guid.NewGuid().ToString("N").Substring(0, rd.Next(4, 13)) + ForAccess.col_seprater + "jamie" + ForAccess.col_seprater + "lin" + ForAccess.col_seprater + "" + 1 + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_jxs_id"].ToString() + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_type"].ToString() + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_pici"].ToString() + ForAccess.col_seprater + ForAccess.LoginName + ForAccess.col_seprater + Combination_Data(ds)), ref ret);
+                        remote.V85(ForAccess.EncodeString("ENCODE_KEY_2", "" + System.Guid.NewGuid().ToString("N").Substring(0, rd.Next(4, 13)) + ForAccess.col_seprater + "jamie" + ForAccess.col_seprater + "lin" + ForAccess.col_seprater + "" + 1 + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_jxs_id"].ToString() + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_type"].ToString() + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_pici"].ToString() + ForAccess.col_seprater + ForAccess.LoginName + ForAccess.col_seprater + Combination_Data(ds)), ref ret);
                         if (ret != "")
                         {
                             MessageBox.Show("对不起，激活时有错误发生，可能原因如下：\r\n" +
@@ -384,14 +384,14 @@ namespace dranevan
                             sqlCmd = string.Format("insert into erroraction(barcode,barcode_action_date,barcode_type) values('{0}','{1}',{2})", EscapeSql(LqNumber), System.DateTime.Now.ToString(), 1);
                             // insertData reuses ret for its own message, which is why ret is
                             // cleared before the status update.
-                            gf.insertData(sqlCmd, ref ret);
+                            access.insertData(sqlCmd, ref ret);
                         }
                         // Without this reset, the update's error text would be mixed with the
                         // remote error text.
                         ret = "";
                         // Action date is stored as text in the current culture's DateTime format.
                         sqlCmd = string.Format("update verify set verify_action_status={0},verify_action_date='{1}' where verify_barcode='{2}'", 1, System.DateTime.Now.ToString(), EscapeSql(LqNumber));
-                        if (!gf.insertData(sqlCmd, ref ret))
+                        if (!access.insertData(sqlCmd, ref ret))
                         {
                             string str_ret = string.Format("错误发生，请重新激活\n详细信息：{0}", ret);
                             MessageBox.Show(str_ret);
@@ -433,17 +433,17 @@ namespace dranevan
                     MessageBox.Show("请正确输入要作废的礼券卡号，谢谢！");
                     return;
                 }
-                mfc t = new mfc();
+                mfc remote = new mfc();
                 Random rd = new Random();
                 int mycount = 0;
-                if (t.V87(ForAccess.EncodeString("ENCODE_KEY_1", "" + System.Guid.NewGuid().ToString("N").Substring(0, rd.Next(5, 10)) + ForAccess.col_seprater + "jamie" + ForAccess.col_seprater + "lin" + ForAccess.col_seprater + ForAccess.LoginName), ref mycount))
+                if (remote.V87(ForAccess.EncodeString("ENCODE_KEY_1", "" + System.Guid.NewGuid().ToString("N").Substring(0, rd.Next(5, 10)) + ForAccess.col_seprater + "jamie" + ForAccess.col_seprater + "lin" + ForAccess.col_seprater + ForAccess.LoginName), ref mycount))
                 {
                     MessageBox.Show(string.Format("您好，有{0}笔新的订单，为了杜绝重复作废，请先处理！", mycount), "友情提醒", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
                 string sqlCmd = string.Format("select * from verify where verify_barcode='{0}'", EscapeSql(LqNumber));
-                ForAccess gf = new ForAccess();
-                DataSet ds = gf.getDateSet(sqlCmd);
+                ForAccess access = new ForAccess();
+                DataSet ds = access.getDateSet(sqlCmd);
                 if (ds != null && ds.Tables[0].Rows.Count > 0)
                 {
                     //之前已经，作废/提货/尚未激活/激活过一次了吗？
@@ -484,7 +484,7 @@ namespace dranevan
                         //执行作废操作
                         string ret2 = "";
                         // Same payload layout as single activation, but with action code 2.
-                        t.V85(ForAccess.EncodeString("ENCODE_KEY_2", "" + System.Guid.NewGuid().ToString("N").Substring(0, rd.Next(4, 13)) + ForAccess.col_seprater + "jamie" + ForAccess.col_seprater + "lin" + ForAccess.col_seprater + "" + 2 + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_jxs_id"].ToString() + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_type"].ToString() + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_pici"].ToString() + ForAccess.col_seprater + ForAccess.LoginName + ForAccess.col_seprater + Combination_Data(ds)), ref ret2);
+                        remote.V85(ForAccess.EncodeString("ENCODE_KEY_2", "" + System.Guid.NewGuid().ToString("N").Substring(0, rd.Next(4, 13)) + ForAccess.col_seprater + "jamie" + ForAccess.col_seprater + "lin" + ForAccess.col_seprater + "" + 2 + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_jxs_id"].ToString() + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_type"].ToString() + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_pici"].ToString() + ForAccess.col_seprater + ForAccess.LoginName + ForAccess.col_seprater + Combination_Data(ds)), ref ret2);
                         if (ret2 != "")
                         {
                             MessageBox.Show("对不起，作废时有错误发生，可能原因如下：\r\n" +
@@ -494,11 +494,11 @@ namespace dranevan
                                  "请核对，谢谢！", "错误发生", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                             // Logged with barcode_type 2 for a single void.
                             sqlCmd = string.Format("insert into erroraction(barcode,barcode_action_date,barcode_type) values('{0}','{1}',{2})", EscapeSql(LqNumber), System.DateTime.Now.ToString(), 2);
-                            gf.insertData(sqlCmd, ref ret2);
+                            access.insertData(sqlCmd, ref ret2);
                         }
                         ret2 = "";
                         sqlCmd = string.Format("update verify set verify_action_status={0},verify_action_date='{1}' where verify_barcode='{2}'", 2, System.DateTime.Now.ToString(), EscapeSql(LqNumber));
-                        if (!gf.insertData(sqlCmd, ref ret2))
+                        if (!access.insertData(sqlCmd, ref ret2))
                         {
                             string str_ret = string.Format("错误发生，请重新作废\n详细信息：{0}", ret2);
                             MessageBox.Show(str_ret);
@@ -540,10 +540,10 @@ namespace dranevan
                     return;
                 }
 
-                mfc t = new mfc();
+                mfc remote = new mfc();
                 Random rd = new Random();
                 int mycount = 0;
-                if (t.V87(ForAccess.EncodeString("ENCODE_KEY_1", "" + System.Guid.NewGuid().ToString("N").Substring(0, rd.Next(5, 12)) + ForAccess.col_seprater + "jamie" + ForAccess.col_seprater + "lin" + ForAccess.col_seprater + ForAccess.LoginName), ref mycount))
+                if (remote.V87(ForAccess.EncodeString("ENCODE_KEY_1", "" + System.Guid.NewGuid().ToString("N").Substring(0, rd.Next(5, 12)) + ForAccess.col_seprater + "jamie" + ForAccess.col_seprater + "lin" + ForAccess.col_seprater + ForAccess.LoginName), ref mycount))
                 {
                     MessageBox.Show(string.Format("您好，有{0}笔新的订单，为了杜绝重复激活，请先处理！", mycount), "友情提醒", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -558,14 +558,14 @@ namespace dranevan
                 GetNullifyAndSalesAndDel_ForAction(txtPiliangAction.Text, out retNullify2, out retSales, out retDel);
                 string retError = "";
                 string sqlCmd = "";
-                ForAccess gf = new ForAccess();
+                ForAccess access = new ForAccess();
                 // Each pass takes at most 50 rows of this batch still at status 0 and ends only
                 // when none are left. The loop depends on the updates below moving every fetched
                 // row out of status 0; any row that stays at 0 is fetched again on the next pass.
                 while (true)
                 {
                     sqlCmd = string.Format("select top 50 * from verify where verify_pici='{0}' and verify_action_status=0", EscapeSql(txtPiliangAction.Text));
-                    DataSet ds = gf.getDateSet(sqlCmd);
+                    DataSet ds = access.getDateSet(sqlCmd);
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
                     {
                         // Fields, in order: a random hex prefix of 4 to 12 characters (rd.Next(4,
@@ -574,7 +574,7 @@ namespace dranevan
                         // list. The barcode list covers all rows of the chunk.
                         String str_data = "" + System.Guid.NewGuid().ToString("N").Substring(0, rd.Next(4, 13)) + ForAccess.col_seprater + "jamie" + ForAccess.col_seprater + "lin" + ForAccess.col_seprater + "" + 1 + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_jxs_id"].ToString() + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_type"].ToString() + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_pici"].ToString() + ForAccess.col_seprater + ForAccess.LoginName + ForAccess.col_seprater + Combination_Data(ds);
                         string ret = "";
-                        t.V85(ForAccess.EncodeString("ENCODE_KEY_2",str_data), ref ret);
+                        remote.V85(ForAccess.EncodeString("ENCODE_KEY_2",str_data), ref ret);
 
                         if (ret != "")
                         {
@@ -590,7 +590,7 @@ namespace dranevan
                                 sqlCmd = string.Format("insert into erroraction(barcode,barcode_action_date,barcode_type) values('{0}','{1}',3)", EscapeSql(sourceText[j]), System.DateTime.Now.ToString());
                                 // insertData overwrites ret, but the pieces were split off
                                 // beforehand, so the loop is unaffected.
-                                gf.insertData(sqlCmd, ref ret);
+                                access.insertData(sqlCmd, ref ret);
                             }
 
                         }
@@ -598,7 +598,7 @@ namespace dranevan
                         {
                             ret = "";
                             sqlCmd = string.Format("update verify set verify_action_status=1,verify_action_date='{0}' where verify_barcode='{1}'", System.DateTime.Now.ToString(), EscapeSql(ds.Tables[0].Rows[i]["verify_barcode"].ToString()));
-                            gf.insertData(sqlCmd, ref ret);
+                            access.insertData(sqlCmd, ref ret);
                         }
                     }
                     else
@@ -632,7 +632,7 @@ namespace dranevan
                 int actionCount = 0;
                 string retActioned = "";
                 sqlCmd = string.Format("select * from verify where verify_pici='{0}'", EscapeSql(txtPiliangAction.Text));
-                DataSet ds2 = gf.getDateSet(sqlCmd);
+                DataSet ds2 = access.getDateSet(sqlCmd);
                 if (ds2 != null && ds2.Tables[0].Rows.Count > 0)
                 {
                     // The success count is the batch size minus the lines counted above. For
@@ -673,8 +673,8 @@ namespace dranevan
             #region construct
             retNullify = retSales = retDel = "";
             string sqlCmd = string.Format("select * from verify,zentelix_jxs where verify_action_status=2 and verify_jxs_id=jxs_id and verify_pici='{0}'", EscapeSql(pici));
-            ForAccess gf = new ForAccess();
-            DataSet ds = gf.getDateSet(sqlCmd);
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet(sqlCmd);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 retNullify = string.Format("本次作废之前，已经做了作废处理的礼券卡号信息，数量{0}条：\r\n", ds.Tables[0].Rows.Count);
@@ -689,7 +689,7 @@ namespace dranevan
             // Only sales rows with sales_is_copy_to_print=0 are listed. The delrd query below has
             // no such filter.
             sqlCmd = string.Format("select * from verify,sales where verify_action_status=3 and verify_barcode=sales_orderinfo_ewm and sales_is_copy_to_print=0 and verify_pici='{0}'", EscapeSql(pici));
-             ds = gf.getDateSet(sqlCmd);
+             ds = access.getDateSet(sqlCmd);
              if (ds != null && ds.Tables[0].Rows.Count > 0)
              {
                  retSales = string.Format("本次作废之前，已经被提货的礼券卡号信息，记录数{0}条\r\n", ds.Tables[0].Rows.Count);
@@ -705,7 +705,7 @@ namespace dranevan
                  }
              }
              sqlCmd = string.Format("select * from verify,delrd where verify_action_status=3 and verify_barcode=sales_orderinfo_ewm and verify_pici='{0}'", EscapeSql(pici));
-             ds = gf.getDateSet(sqlCmd);
+             ds = access.getDateSet(sqlCmd);
              if (ds != null && ds.Tables[0].Rows.Count > 0)
              {
                  retDel = string.Format("本次作废之前，已经被提货，并且本地执行了删除订单操作的信息，记录数{0}条\r\n", ds.Tables[0].Rows.Count);
@@ -730,8 +730,8 @@ namespace dranevan
         {
             retNullify = "";
             string sqlCmd = string.Format("select * from verify where verify_action_status>1 and verify_pici='{0}'", EscapeSql(pici));
-            ForAccess gf = new ForAccess();
-            DataSet dataset = gf.getDateSet(sqlCmd);
+            ForAccess access = new ForAccess();
+            DataSet dataset = access.getDateSet(sqlCmd);
             if (dataset != null && dataset.Tables[0].Rows.Count > 0)
             {
                 for (int i = 0; i < dataset.Tables[0].Rows.Count;i++ )
@@ -747,8 +747,8 @@ namespace dranevan
         {
             retNullify = "";
             string sqlCmd = string.Format("select * from verify where verify_action_status>0 and verify_pici='{0}'", EscapeSql(pici));
-            ForAccess gf = new ForAccess();
-            DataSet dataset = gf.getDateSet(sqlCmd);
+            ForAccess access = new ForAccess();
+            DataSet dataset = access.getDateSet(sqlCmd);
             if (dataset != null && dataset.Tables[0].Rows.Count > 0)
             {
                 for (int i = 0; i < dataset.Tables[0].Rows.Count; i++)
@@ -767,8 +767,8 @@ namespace dranevan
             #region construct
             retNullify = retSales = retDel = "";
             string sqlCmd = string.Format("select * from verify,zentelix_jxs where verify_action_status=2 and verify_jxs_id=jxs_id and verify_pici='{0}'", EscapeSql(pici));
-            ForAccess gf = new ForAccess();
-            DataSet ds = gf.getDateSet(sqlCmd);
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet(sqlCmd);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 retNullify = string.Format("本次激活之前，已经做了作废处理的礼券卡号信息，数量{0}条：\r\n", ds.Tables[0].Rows.Count);
@@ -781,7 +781,7 @@ namespace dranevan
                 }
             }
             sqlCmd = string.Format("select * from verify,sales where verify_action_status=3 and verify_barcode=sales_orderinfo_ewm and sales_is_copy_to_print=0 and verify_pici='{0}'", EscapeSql(pici));
-            ds = gf.getDateSet(sqlCmd);
+            ds = access.getDateSet(sqlCmd);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 retSales = string.Format("本次激活之前，已经被提货的礼券卡号信息，记录数{0}条\r\n", ds.Tables[0].Rows.Count);
@@ -797,7 +797,7 @@ namespace dranevan
                 }
             }
             sqlCmd = string.Format("select * from verify,delrd where verify_action_status=3 and verify_barcode=sales_orderinfo_ewm and verify_pici='{0}'", EscapeSql(pici));
-            ds = gf.getDateSet(sqlCmd);
+            ds = access.getDateSet(sqlCmd);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 retDel = string.Format("本次激活之前，已经被提货，并且本地执行了删除订单操作的信息，记录数{0}条\r\n", ds.Tables[0].Rows.Count);
@@ -829,10 +829,10 @@ namespace dranevan
                 {
                     return;
                 }
-                mfc t = new mfc();
+                mfc remote = new mfc();
                 Random rd = new Random();
                 int mycount = 0;
-                if (t.V87(ForAccess.EncodeString("ENCODE_KEY_1", "" + System.Guid.NewGuid().ToString("N").Substring(0, rd.Next(5, 10)) + ForAccess.col_seprater + "jamie" + ForAccess.col_seprater + "lin" + ForAccess.col_seprater + ForAccess.LoginName), ref mycount))
+                if (remote.V87(ForAccess.EncodeString("ENCODE_KEY_1", "" + System.Guid.NewGuid().ToString("N").Substring(0, rd.Next(5, 10)) + ForAccess.col_seprater + "jamie" + ForAccess.col_seprater + "lin" + ForAccess.col_seprater + ForAccess.LoginName), ref mycount))
                 {
                     MessageBox.Show(string.Format("您好，有{0}笔新的订单，为了杜绝待作废的券已被提货，请先处理！", mycount), "友情提醒", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -846,19 +846,19 @@ namespace dranevan
                 GetNullifyAndSalesAndDel(txtPiliangReAction.Text, out retNullify2, out retSales, out retDel);
                 string retError = "";
                 string sqlCmd = "";
-                ForAccess gf = new ForAccess();
+                ForAccess access = new ForAccess();
                 while (true)
                 {
                     // Status below 2 takes both not-activated (0) and activated (1) vouchers.
                     // Every row is updated to 2 below, which is what lets the loop end.
                     sqlCmd = string.Format("select top 50 * from verify where verify_pici='{0}' and verify_action_status<2", EscapeSql(txtPiliangReAction.Text));
-                    DataSet ds = gf.getDateSet(sqlCmd);
+                    DataSet ds = access.getDateSet(sqlCmd);
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
                     {
                         string str_data= "" + System.Guid.NewGuid().ToString("N").Substring(0, rd.Next(4, 13)) + ForAccess.col_seprater + "jamie" + ForAccess.col_seprater + "lin" + ForAccess.col_seprater + "" + 2 + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_jxs_id"].ToString() + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_type"].ToString() + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_pici"].ToString() + ForAccess.col_seprater + ForAccess.LoginName + ForAccess.col_seprater + Combination_Data(ds);
 
                         string ret = "";
-                        t.V85(ForAccess.EncodeString("ENCODE_KEY_2",str_data),ref ret);
+                        remote.V85(ForAccess.EncodeString("ENCODE_KEY_2",str_data),ref ret);
 
                         if (ret != "")
                         {
@@ -871,7 +871,7 @@ namespace dranevan
                             {
                                 //错误代码等于4，很严重的错误
                                 sqlCmd = string.Format("insert into erroraction(barcode,barcode_action_date,barcode_type) values('{0}','{1}',4)", EscapeSql(sourceText[j]), System.DateTime.Now.ToString());
-                                gf.insertData(sqlCmd, ref ret);
+                                access.insertData(sqlCmd, ref ret);
                             }
                             
                         }
@@ -879,7 +879,7 @@ namespace dranevan
                         {
                             ret = "";
                             sqlCmd = string.Format("update verify set verify_action_status=2,verify_action_date='{0}' where verify_barcode='{1}'", System.DateTime.Now.ToString(), EscapeSql(ds.Tables[0].Rows[i]["verify_barcode"].ToString()));
-                            gf.insertData(sqlCmd, ref ret);
+                            access.insertData(sqlCmd, ref ret);
                         }
                     }
                     else
@@ -911,7 +911,7 @@ namespace dranevan
                 int actionCount = 0;
                 string retActioned = "";
                 sqlCmd = string.Format("select * from verify where verify_pici='{0}'", EscapeSql(txtPiliangReAction.Text));
-                DataSet ds2 = gf.getDateSet(sqlCmd);
+                DataSet ds2 = access.getDateSet(sqlCmd);
                 if (ds2 != null && ds2.Tables[0].Rows.Count > 0)
                 {
                     // The refundable count is the batch size minus the vouchers that could not be

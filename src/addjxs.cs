@@ -20,8 +20,8 @@ namespace dranevan
         private void fillJxs()
         {
             lvJxs.Items.Clear();
-            ForAccess fa = new ForAccess();
-            DataSet ds = fa.getDateSet("select * from zentelix_jxs");
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet("select * from zentelix_jxs");
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
                 DataRow row = ds.Tables[0].Rows[i];
@@ -32,8 +32,8 @@ namespace dranevan
         private void fillQuan()
         {
             lvQuan.Items.Clear();
-            ForAccess fa = new ForAccess();
-            DataSet ds = fa.getDateSet("select * from zentelix_quan");
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet("select * from zentelix_quan");
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
                 DataRow row = ds.Tables[0].Rows[i];
@@ -54,14 +54,14 @@ namespace dranevan
                 MessageBox.Show("经销商ID只能由字母和数字组成，请重新输入！");
                 return;
             }
-            ForAccess fa = new ForAccess();
-            if (fa.getDateSet("select * from zentelix_jxs where jxs_id=?", id).Tables[0].Rows.Count > 0)
+            ForAccess access = new ForAccess();
+            if (access.getDateSet("select * from zentelix_jxs where jxs_id=?", id).Tables[0].Rows.Count > 0)
             {
                 MessageBox.Show("该经销商ID已经存在，请重新输入！");
                 return;
             }
             string errmsg = "";
-            if (!fa.insertData("insert into zentelix_jxs(jxs_id,jxs_pwd,jxs_companyname,jxs_phone) values(?,?,?,?)", ref errmsg, id, txtJxsPwd.Text.Trim(), txtJxsName.Text.Trim(), txtJxsPhone.Text.Trim()))
+            if (!access.insertData("insert into zentelix_jxs(jxs_id,jxs_pwd,jxs_companyname,jxs_phone) values(?,?,?,?)", ref errmsg, id, txtJxsPwd.Text.Trim(), txtJxsName.Text.Trim(), txtJxsPhone.Text.Trim()))
             {
                 MessageBox.Show("添加经销商失败：" + errmsg);
                 return;
@@ -84,14 +84,14 @@ namespace dranevan
                 MessageBox.Show("单价必须是数字，请重新输入！");
                 return;
             }
-            ForAccess fa = new ForAccess();
-            if (fa.getDateSet("select * from zentelix_quan where quan_type=?", type).Tables[0].Rows.Count > 0)
+            ForAccess access = new ForAccess();
+            if (access.getDateSet("select * from zentelix_quan where quan_type=?", type).Tables[0].Rows.Count > 0)
             {
                 MessageBox.Show("该礼券类型已经存在，请重新输入！");
                 return;
             }
             string errmsg = "";
-            if (!fa.insertData("insert into zentelix_quan(quan_type,quan_price) values(?,?)", ref errmsg, type, price))
+            if (!access.insertData("insert into zentelix_quan(quan_type,quan_price) values(?,?)", ref errmsg, type, price))
             {
                 MessageBox.Show("添加礼券类型失败：" + errmsg);
                 return;

@@ -80,11 +80,11 @@ namespace dranevan
 
                 string sql;
                 DataSet ds = null;
-                ForAccess fC = new ForAccess();
+                ForAccess access = new ForAccess();
                 foreach (string lqType in sArray)
                 {
                     sql = string.Format("select * from zentelix_quan where quan_type='{0}'", lqType.Replace("'", "''"));
-                    ds = fC.getDateSet(sql);
+                    ds = access.getDateSet(sql);
                     if (null != ds && ds.Tables[0].Rows.Count > 0)
                     {
                         // Only the first matching row's price is used.
@@ -109,8 +109,8 @@ namespace dranevan
 
 
             string sql = "select distinct sales_orderinfo_type from sales";
-            ForAccess fC = new ForAccess();
-            DataSet ds = fC.getDateSet(sql);
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet(sql);
             if (null != ds && ds.Tables[0].Rows.Count > 0)
             {
                 
@@ -166,8 +166,8 @@ namespace dranevan
             }
 
             lvDetails.Items.Clear();
-            ForAccess fC = new ForAccess();
-            DataSet ds = fC.getDateSet(sql);
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet(sql);
             if (null != ds && ds.Tables[0].Rows.Count > 0)
             {
 

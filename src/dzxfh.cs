@@ -20,8 +20,8 @@ namespace dranevan
 
         private void dzxfh_Load(object sender, EventArgs e)
         {
-            ForAccess fa = new ForAccess();
-            companyinfo_ds = fa.getDateSet("select * from companyinfo");
+            ForAccess access = new ForAccess();
+            companyinfo_ds = access.getDateSet("select * from companyinfo");
             if (companyinfo_ds.Tables[0].Rows.Count == 0)
             {
                 MessageBox.Show("打印快递单需要发件人信息，请先设置发件人信息，谢谢！");
@@ -34,12 +34,12 @@ namespace dranevan
             DateTime download_dt = DateTime.Now;
             try
             {
-                mfc t = new mfc();
+                mfc remote = new mfc();
                 Random rd = new Random();
                 byte[] retbyte = null;
                 // The orders come since last_download_dt, as UTF8 text: records joined by
                 // rd_seprater, fields by col_seprater.
-                if (!t.V65(ForAccess.EncodeString("ENCODE_KEY_1", System.Guid.NewGuid().ToString("N").Substring(0, rd.Next(5, 12)) + ForAccess.col_seprater + "jamie" + ForAccess.col_seprater + "lin" + ForAccess.col_seprater + ForAccess.LoginName + ForAccess.col_seprater + ForAccess.last_download_dt.ToString()), out retbyte))
+                if (!remote.V65(ForAccess.EncodeString("ENCODE_KEY_1", System.Guid.NewGuid().ToString("N").Substring(0, rd.Next(5, 12)) + ForAccess.col_seprater + "jamie" + ForAccess.col_seprater + "lin" + ForAccess.col_seprater + ForAccess.LoginName + ForAccess.col_seprater + ForAccess.last_download_dt.ToString()), out retbyte))
                 {
                     MessageBox.Show("下载新订单失败，请稍后重试！");
                     return;
@@ -52,12 +52,12 @@ namespace dranevan
                 return;
             }
             lvOrders.Items.Clear();
-            ForAccess fa = new ForAccess();
+            ForAccess access = new ForAccess();
             foreach (string order in (orders ?? "").Split(new string[] { ForAccess.rd_seprater }, StringSplitOptions.RemoveEmptyEntries))
             {
                 // Fields: guid, card number, card password, recipient, address, phone, type, order date, ip address.
                 string[] col = order.Split(new string[] { ForAccess.col_seprater }, StringSplitOptions.None);
-                DataSet ds = fa.getDateSet("select top 1 local_express_number from local_express where local_express_is_used=False order by local_express_number");
+                DataSet ds = access.getDateSet("select top 1 local_express_number from local_express where local_express_is_used=False order by local_express_number");
                 if (ds.Tables[0].Rows.Count == 0)
                 {
                     MessageBox.Show("没有未使用的快递单号了，请先添加新快递单号！");

@@ -127,7 +127,7 @@ namespace dranevan
 			//至此，输入完成
 			//check express is already exists
 			
-			ForAccess forAcc=new ForAccess();
+			ForAccess access=new ForAccess();
 			// Every number is checked before anything is written. A single existing number aborts
 			// the whole batch, and no rows are inserted.
 			for(int i=0;i<iCount;i++)
@@ -136,7 +136,7 @@ namespace dranevan
 				// literal.
 				strSql=string.Format("select local_express_number from local_express where local_express_number='{0}'",arrcExpressNumber[i].Replace("'","''"));	
 
-				DataSet ds=forAcc.getDateSet(strSql);
+				DataSet ds=access.getDateSet(strSql);
 				if(ds !=null && ds.Tables[0].Rows.Count!=0)
 				{
 					strSql=string.Format("单号：{0}，已经存在，本次自动添加单号失败，请核实检查",arrcExpressNumber[i]);
@@ -244,8 +244,8 @@ namespace dranevan
 				// Access date literals are enclosed in #.
 				strSql +=string.Format(" and local_express_date>=#{0}# and local_express_date<#{1}#",dtpFrom.Value.ToShortDateString(),dtpTo.Value.AddDays(1).ToShortDateString());
 			}
-			ForAccess forAcc=new ForAccess();
-			DataSet ds=forAcc.getDateSet(strSql);
+			ForAccess access=new ForAccess();
+			DataSet ds=access.getDateSet(strSql);
 			if(ds !=null && ds.Tables[0].Rows.Count!=0)
 			{
 				string strUpload=IsAlreadyUpload?"已使用":"未使用";
@@ -279,8 +279,8 @@ namespace dranevan
 			  return ;
 			string strErr="";
 			string strSql=string.Format("delete from local_express where local_express_is_used=False");
-			ForAccess forAcc=new ForAccess();
-			if(!forAcc.insertData(strSql, ref strErr))
+			ForAccess access=new ForAccess();
+			if(!access.insertData(strSql, ref strErr))
 			{
 				MessageBox.Show("删除未被分配使用的快递单号失败：" + strErr);
 				return ;

@@ -27,9 +27,9 @@ namespace dranevan
             }
             try
             {
-                mfc t = new mfc();
+                mfc remote = new mfc();
                 Random rd = new Random();
-                if (!t.V64(ForAccess.EncodeString("ENCODE_KEY_PLACEHOLDER", System.Guid.NewGuid().ToString("N").Substring(0, rd.Next(5, 12)) + ForAccess.col_seprater + "alex" + ForAccess.col_seprater + "lin" + ForAccess.col_seprater + name + ForAccess.col_seprater + pwd)))
+                if (!remote.V64(ForAccess.EncodeString("ENCODE_KEY_PLACEHOLDER", System.Guid.NewGuid().ToString("N").Substring(0, rd.Next(5, 12)) + ForAccess.col_seprater + "alex" + ForAccess.col_seprater + "lin" + ForAccess.col_seprater + name + ForAccess.col_seprater + pwd)))
                 {
                     MessageBox.Show("用户名或者密码错误，请重新输入！", "登录失败");
                     return;

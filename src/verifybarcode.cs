@@ -34,20 +34,20 @@ namespace dranevan {
             // Spaces are removed before checking the length, so the allowed range of 4 to 20
             // characters counts only non-space characters.
             string code_scan = txtScanNumber.Text.Replace(" ", "");
-            if (code_scan.Length > 20 || code_scan.Length < 4 || !dranevan.ForAccess.VerifyString(code_scan)) {
+            if (code_scan.Length > 20 || code_scan.Length < 4 || !ForAccess.VerifyString(code_scan)) {
                 MessageBox.Show("请输入正确的券号");
                 txtScanNumber.Focus();
                 txtScanNumber.Select(0,txtScanNumber.Text.Length);
                 return;
             }
 
-            dranevan.ForAccess fa = new dranevan.ForAccess();
+            ForAccess access = new ForAccess();
 
             string sql = string.Format("insert into verify(verify_barcode,verify_date,verify_jxs_id,verify_type,verify_pici) values('{0}','{1}','{2}','{3}','{4}')", SqlText(code_scan), DateTime.Now.ToString(), SqlText(txtID.Text), SqlText(txtLqType.Text), SqlText(action_pici));
             string msg = "";
             // When the insert fails, the voucher is neither listed nor counted, and its text stays
             // selected so it can be rescanned.
-            if (!fa.insertData(sql, ref msg)) {
+            if (!access.insertData(sql, ref msg)) {
                 MessageBox.Show("录入券号失败，请检查该券号是否重复录入了。");
                 txtScanNumber.Focus();
                 txtScanNumber.Select(0,txtScanNumber.Text.Length);
@@ -78,8 +78,8 @@ namespace dranevan {
 
         private void verifybarcode_Load(object sender, EventArgs e) {
             string sql = string.Format("select * from zentelix_jxs");
-            dranevan.ForAccess fa = new dranevan.ForAccess();
-            DataSet ds = fa.getDateSet(sql);
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet(sql);
             // A null DataSet and an empty first table are both treated as having no rows.
             if (ds != null && ds.Tables[0].Rows.Count > 0) {
                 index = 0;
@@ -92,7 +92,7 @@ namespace dranevan {
             }
 
             sql = string.Format("select * from zentelix_quan");
-            ds = fa.getDateSet(sql);
+            ds = access.getDateSet(sql);
             if (ds != null && ds.Tables[0].Rows.Count > 0) {
                 index = 0;
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++) {
@@ -164,8 +164,8 @@ namespace dranevan {
         private void txtJxsName_TextChanged(object sender, EventArgs e) {
             lvJxs.Items.Clear();
             string sql = string.Format("select * from zentelix_jxs where jxs_companyname like '%{0}%'",SqlText(txtJxsName.Text));
-            dranevan.ForAccess fa = new dranevan.ForAccess();
-            DataSet ds = fa.getDateSet(sql);
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet(sql);
             if (ds != null && ds.Tables[0].Rows.Count > 0) {
                 index = 0;
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++) {
@@ -178,8 +178,8 @@ namespace dranevan {
         private void btnQueryJxs_Click(object sender, EventArgs e) {
             lvJxs.Items.Clear();
             string sql = string.Format("select * from zentelix_jxs where jxs_companyname like '%{0}%'", SqlText(txtJxsName.Text));
-            dranevan.ForAccess fa = new dranevan.ForAccess();
-            DataSet ds = fa.getDateSet(sql);
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet(sql);
             if (ds != null && ds.Tables[0].Rows.Count > 0) {
                 index = 0;
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++) {
@@ -195,8 +195,8 @@ namespace dranevan {
         private void jxsCardType_TextChanged(object sender, EventArgs e) {
             lvType.Items.Clear();
             string sql = string.Format("select * from zentelix_quan where quan_type like '%{0}%'", SqlText(jxsCardType.Text));
-            dranevan.ForAccess fa = new dranevan.ForAccess();
-            DataSet ds = fa.getDateSet(sql);
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet(sql);
             if (ds != null && ds.Tables[0].Rows.Count > 0) {
                 index = 0;
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++) {
@@ -209,8 +209,8 @@ namespace dranevan {
         private void btnQueryCardType_Click(object sender, EventArgs e) {
             lvType.Items.Clear();
             string sql = string.Format("select * from zentelix_quan where quan_type like '%{0}%'", SqlText(jxsCardType.Text));
-            dranevan.ForAccess fa = new dranevan.ForAccess();
-            DataSet ds = fa.getDateSet(sql);
+            ForAccess access = new ForAccess();
+            DataSet ds = access.getDateSet(sql);
             if (ds != null && ds.Tables[0].Rows.Count > 0) {
                 index = 0;
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++) {
@@ -229,21 +229,21 @@ namespace dranevan {
             }
             string idvalue = lvJxs.SelectedItems[0].SubItems[1].Text.ToString();
             Random random = new Random();
-            dranevan.zentelix.mfc remote = new dranevan.zentelix.mfc();
+            zentelix.mfc remote = new zentelix.mfc();
             // The remote service must accept the deletion before the local row is touched. If V97
             // returns false, the dealer stays in zentelix_jxs and the list is left as it was. The
             // payload starts with 5 to 9 random hex characters, because Random.Next(5, 10)
             // excludes 10. After that come fixed fields, the dealer ID and the login name, all
             // joined by col_seprater.
-            if (!remote.V97(dranevan.ForAccess.EncodeString("ENCODE_KEY_PLACEHOLDER", Guid.NewGuid().ToString("N").Substring(0, random.Next(5, 10)) + dranevan.ForAccess.col_seprater + "alex" + dranevan.ForAccess.col_seprater + "lin" + dranevan.ForAccess.col_seprater + idvalue + dranevan.ForAccess.col_seprater + dranevan.ForAccess.LoginName), "ab")) {
+            if (!remote.V97(ForAccess.EncodeString("ENCODE_KEY_PLACEHOLDER", Guid.NewGuid().ToString("N").Substring(0, random.Next(5, 10)) + ForAccess.col_seprater + "alex" + ForAccess.col_seprater + "lin" + ForAccess.col_seprater + idvalue + ForAccess.col_seprater + ForAccess.LoginName), "ab")) {
                 MessageBox.Show("删除此经销商失败，稍后重试！");
                 return;
             }
 
             string msg = "";
             string sql = string.Format("delete from zentelix_jxs where jxs_id='{0}'", SqlText(idvalue));
-            dranevan.ForAccess fa = new dranevan.ForAccess();
-            if (!fa.insertData(sql, ref msg)) {
+            ForAccess access = new ForAccess();
+            if (!access.insertData(sql, ref msg)) {
                 MessageBox.Show("删除失败：" + msg);
                 return;
             }
@@ -251,7 +251,7 @@ namespace dranevan {
             MessageBox.Show("删除成功");
             lvJxs.Items.Clear();
             sql = string.Format("select * from zentelix_jxs");
-            DataSet ds = fa.getDateSet(sql);
+            DataSet ds = access.getDateSet(sql);
             if (ds != null && ds.Tables[0].Rows.Count > 0) {
                 index = 0;
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++) {
@@ -271,8 +271,8 @@ namespace dranevan {
             string msg = "";
             // The voucher type text itself is the key, so every row with this type is deleted.
             string sql = string.Format("delete from zentelix_quan where quan_type='{0}'", SqlText(idvalue));
-            dranevan.ForAccess fa = new dranevan.ForAccess();
-            if (!fa.insertData(sql, ref msg)) {
+            ForAccess access = new ForAccess();
+            if (!access.insertData(sql, ref msg)) {
                 MessageBox.Show("删除失败：" + msg);
                 return;
             }
@@ -280,7 +280,7 @@ namespace dranevan {
             MessageBox.Show("删除成功");
             lvType.Items.Clear();
             sql = string.Format("select * from zentelix_quan");
-            DataSet ds = fa.getDateSet(sql);
+            DataSet ds = access.getDateSet(sql);
             if (ds != null && ds.Tables[0].Rows.Count > 0) {
                 index = 0;
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++) {
