@@ -29,7 +29,7 @@ namespace dranevan
         #region 批量发送短信用到的临时变量
         private int index;
         private string presms = "";
-        private string realsendsmsTmplate;
+        private string realsendsmsTemplate;
 
         Dictionary<string, string> global_dic = new Dictionary<string, string>();
         List<SmsRd> global_list = new List<SmsRd>();
@@ -76,7 +76,7 @@ namespace dranevan
             string sqlquery = string.Format("select * from sms_template");
             ForAccess access = new ForAccess();
             DataSet ds = access.getDateSet(sqlquery);
-            // With no template, realsendsmsTmplate stays unset and the preview stays empty.
+            // With no template, realsendsmsTemplate stays unset and the preview stays empty.
             if (ds == null || ds.Tables[0].Rows.Count <= 0)
             {
                 MessageBox.Show("为了便于发送短信，请先添加短信模板，谢谢！", "友情提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -84,10 +84,10 @@ namespace dranevan
             }
             else
             {
-                // presms becomes the preview with sample values. realsendsmsTmplate keeps the
+                // presms becomes the preview with sample values. realsendsmsTemplate keeps the
                 // placeholders for sending.
                 presms = ds.Tables[0].Rows[0]["sms_template_info"].ToString();
-                realsendsmsTmplate = ds.Tables[0].Rows[0]["sms_template_info"].ToString();
+                realsendsmsTemplate = ds.Tables[0].Rows[0]["sms_template_info"].ToString();
                 // Setting Text fires txtSmsTemplate_TextChanged, which rebuilds the preview as
                 // well.
                 txtSmsTemplate.Text = presms;
@@ -97,8 +97,8 @@ namespace dranevan
                 presms = presms.Replace("{%快递单号%}", preexpressid);
 
                 string fmt = "假设收件人：{0}，快递单号：{1},礼券编号:{2}  \r\n预览(目前短信字符预计{3}字，短信长度若超70个字，只发送前70个字)：\r\n\r\n";
-                string aa = string.Format(fmt, prename, preexpressid, precardnumber, presms.Length);
-                txtPreview.Text = aa + presms;
+                string header = string.Format(fmt, prename, preexpressid, precardnumber, presms.Length);
+                txtPreview.Text = header + presms;
             }
         }
 
@@ -152,31 +152,31 @@ namespace dranevan
 
             string fmt = "假设收件人：{0}，快递单号：{1},礼券编号:{2}  \r\n预览(目前短信字符预计{3}字，短信长度若超70个字，只发送前70个字)：\r\n\r\n";
 
-            string aa = string.Format(fmt, prename, preexpressid, precardnumber, presms.Length);
+            string header = string.Format(fmt, prename, preexpressid, precardnumber, presms.Length);
             // The warning appears on every edit for as long as the preview stays over 70
             // characters.
             if (presms.Length > 70)
             {
                 MessageBox.Show("敬请注意，短信长度可能超过70字符，请修改！");
             }
-            txtPreview.Text = aa + presms;
+            txtPreview.Text = header + presms;
         }
 
         private void btnInsertName_Click(object sender, EventArgs e)
         {
             // Inserts the placeholder at the caret.
             int start = txtSmsTemplate.SelectionStart;
-            string xx = txtSmsTemplate.Text;
-            string before = xx.Substring(0, start);
+            string text = txtSmsTemplate.Text;
+            string before = text.Substring(0, start);
             string newinsert = "{%收件人%}";
             string after;
             if (before == "")
             {
-                after = xx;
+                after = text;
             }
             else
             {
-                after = xx.Substring(start);
+                after = text.Substring(start);
             }
             txtSmsTemplate.Text = before + newinsert + after;
             txtSmsTemplate.SelectionStart = start + newinsert.Length;
@@ -186,17 +186,17 @@ namespace dranevan
         private void btnInsertExpressid_Click(object sender, EventArgs e)
         {
             int start = txtSmsTemplate.SelectionStart;
-            string xx = txtSmsTemplate.Text;
-            string before = xx.Substring(0, start);
+            string text = txtSmsTemplate.Text;
+            string before = text.Substring(0, start);
             string newinsert = "{%快递单号%}";
             string after;
             if (before == "")
             {
-                after = xx;
+                after = text;
             }
             else
             {
-                after = xx.Substring(start);
+                after = text.Substring(start);
             }
             txtSmsTemplate.Text = before + newinsert + after;
             txtSmsTemplate.SelectionStart = start + newinsert.Length;
@@ -205,17 +205,17 @@ namespace dranevan
         private void btnInsertCardnumber_Click(object sender, EventArgs e)
         {
             int start = txtSmsTemplate.SelectionStart;
-            string xx = txtSmsTemplate.Text;
-            string before = xx.Substring(0, start);
+            string text = txtSmsTemplate.Text;
+            string before = text.Substring(0, start);
             string newinsert = "{%礼券编号%}";
             string after;
             if (before == "")
             {
-                after = xx;
+                after = text;
             }
             else
             {
-                after = xx.Substring(start);
+                after = text.Substring(start);
             }
             txtSmsTemplate.Text = before + newinsert + after;
             txtSmsTemplate.SelectionStart = start + newinsert.Length;
@@ -242,7 +242,7 @@ namespace dranevan
                 if (access.insertData(sqlAdd, ref errmsg))
                 {
                     // Only a template that saved successfully becomes the one used for sending.
-                    realsendsmsTmplate = txtSmsTemplate.Text;
+                    realsendsmsTemplate = txtSmsTemplate.Text;
                     MessageBox.Show("新的短信模板保存成功，谢谢！");
                 }
                 else
@@ -418,7 +418,7 @@ namespace dranevan
                 MessageBox.Show("您好，请先查找出需要发送短信的订单记录");
                 return;
             }
-            if (realsendsmsTmplate == null)
+            if (realsendsmsTemplate == null)
             {
                 MessageBox.Show("为了便于发送短信，请先添加短信模板，谢谢！", "友情提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -501,7 +501,7 @@ namespace dranevan
                     outstr = "";
                     // The last loaded or saved template is used, not unsaved text still in the
                     // editor.
-                    string sendsms = realsendsmsTmplate;
+                    string sendsms = realsendsmsTemplate;
 
                     // The SubItems indices follow fillLv's order: 1 voucher number, 2 tracking
                     // number, 4 recipient, 5 phone, 7 guid.
