@@ -237,8 +237,8 @@ namespace dranevan
             }
             if (lvDetails.Items.Count > 0)
             {
-                int Detal_Count = lvDetails.Items.Count;
-                for (int i = 0; i < Detal_Count; i++)
+                int Detail_Count = lvDetails.Items.Count;
+                for (int i = 0; i < Detail_Count; i++)
                 {
                     lvDetails.Items[i].SubItems[detail_Index_Total].Text = sdTypePrice[lvDetails.Items[i].SubItems[detail_Index_Type].Text];
                 }

@@ -9,14 +9,14 @@ namespace dranevan
         /// </summary>
         public static string MakeLastBit(string lastBit, int step)
         {
-            int Limit = int.Parse(lastBit);
-            if ((Limit - step) >= 0)
+            int digit = int.Parse(lastBit);
+            if ((digit - step) >= 0)
             {
-                return (Limit - step).ToString();
+                return (digit - step).ToString();
             }
             else
             {
-                return (10 + (Limit - step)).ToString();
+                return (10 + (digit - step)).ToString();
             }
         }
 
@@ -28,23 +28,23 @@ namespace dranevan
             string nextCode = SeedCode;
             if (SeedCode.Length == 12)
             {
-                string modify_step = "";
+                string newLastBit = "";
                 string body = SeedCode.Substring(0, 11);
                 string lastbit = SeedCode.Substring(11, 1);
-                string alert_index = SeedCode.Substring(10, 1);
-                string alert = SeedCode.Substring(9, 1);
+                string digit11 = SeedCode.Substring(10, 1);
+                string digit10 = SeedCode.Substring(9, 1);
                 // The step depends on the digits at positions 10 and 11. When position 11 is 9,
                 // position 10 picks a step of 5, 7 or 4. Otherwise the step is 1.
-                if (alert_index.Equals("9"))
+                if (digit11.Equals("9"))
                 {
-                    switch (alert)
+                    switch (digit10)
                     {
                         case "3":
                         case "6":
-                            modify_step = MakeLastBit(lastbit, 5);
+                            newLastBit = MakeLastBit(lastbit, 5);
                             break;
                         case "9":
-                            modify_step = MakeLastBit(lastbit, 7);
+                            newLastBit = MakeLastBit(lastbit, 7);
                             break;
                         case "0":
                         case "1":
@@ -53,7 +53,7 @@ namespace dranevan
                         case "5":
                         case "7":
                         case "8":
-                            modify_step = MakeLastBit(lastbit, 4);
+                            newLastBit = MakeLastBit(lastbit, 4);
                             break;
                         default:
                             break;
@@ -61,7 +61,7 @@ namespace dranevan
                 }
                 else
                 {
-                    modify_step = MakeLastBit(lastbit, 1);
+                    newLastBit = MakeLastBit(lastbit, 1);
                 }
                 int length = body.Length;
 
@@ -70,7 +70,7 @@ namespace dranevan
                 // At most one leading zero is restored. Seed 123456789015 gives 123456789024.
                 string tmp = nextBody.ToString().Length < length ? ("0" + nextBody.ToString()) : (nextBody.ToString());
 
-                nextCode = tmp + modify_step;
+                nextCode = tmp + newLastBit;
                 return nextCode;
             }
             return "";
