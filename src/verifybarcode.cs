@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace dranevan {
     public partial class verifybarcode : Form {
         /// <summary>
-        /// Row counter shared by all three lists. Each refill resets it to 0, so numbering restarts
-        /// at 0001 for the list being filled.
+        /// Row counter shared by the dealer and type lists. Each refill resets it to 0, so numbering
+        /// restarts at 0001 for the list being filled.
         /// </summary>
         int index=0;
         /// <summary>
