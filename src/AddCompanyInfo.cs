@@ -14,7 +14,7 @@ namespace dranevan
         private void AddCompanyInfo_Load(object sender, EventArgs e)
         {
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet("select * from companyinfo");
+            DataSet ds = access.getDataSet("select * from companyinfo");
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 DataRow row = ds.Tables[0].Rows[0];

@@ -294,7 +294,7 @@ namespace dranevan
             return true;
         }
 
-        public DataSet getDateSet(string sqlcmd, params object[] values)
+        public DataSet getDataSet(string sqlcmd, params object[] values)
         {
             OleDbDataAdapter adapter = new OleDbDataAdapter();
             if (conn.State == ConnectionState.Closed)

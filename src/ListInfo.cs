@@ -24,8 +24,8 @@ namespace dranevan
             lvSales.Items.Clear();
             ForAccess access = new ForAccess();
             DataSet ds = cbUseDate.Checked
-                ? access.getDateSet(sql + " and sales_orderinfo_date>=? and sales_orderinfo_date<?", pattern, dtpFrom.Value.Date, dtpTo.Value.Date.AddDays(1))
-                : access.getDateSet(sql, pattern);
+                ? access.getDataSet(sql + " and sales_orderinfo_date>=? and sales_orderinfo_date<?", pattern, dtpFrom.Value.Date, dtpTo.Value.Date.AddDays(1))
+                : access.getDataSet(sql, pattern);
             if (ds.Tables[0].Rows.Count == 0)
             {
                 MessageBox.Show("没有对应的订单数据！");

@@ -54,7 +54,7 @@ namespace dranevan
             //执行查询方法，获得数据
             string sqlquery = string.Format("select * from zentelix_quan");
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet(sqlquery);
+            DataSet ds = access.getDataSet(sqlquery);
             // "不区分" always comes first and is selected by default, followed by one entry per
             // zentelix_quan row.
             cbLqType.Items.Add("不区分");
@@ -75,7 +75,7 @@ namespace dranevan
             //执行查询方法，获得数据
             string sqlquery = string.Format("select * from sms_template");
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet(sqlquery);
+            DataSet ds = access.getDataSet(sqlquery);
             // With no template, realsendsmsTemplate stays unset and the preview stays empty.
             if (ds == null || ds.Tables[0].Rows.Count <= 0)
             {
@@ -309,7 +309,7 @@ namespace dranevan
             index = 0;
 
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet(sqlquery);
+            DataSet ds = access.getDataSet(sqlquery);
             if (ds != null && ds.Tables[0].Rows.Count != 0)
             {
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
@@ -357,7 +357,7 @@ namespace dranevan
             }
 
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet(sqlquery);
+            DataSet ds = access.getDataSet(sqlquery);
             if (ds != null && ds.Tables[0].Rows.Count != 0)
             {
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
@@ -396,7 +396,7 @@ namespace dranevan
             }
 
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet(sqlquery);
+            DataSet ds = access.getDataSet(sqlquery);
             if (ds != null && ds.Tables[0].Rows.Count != 0)
             {
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)

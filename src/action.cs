@@ -42,7 +42,7 @@ namespace dranevan
             cbLqType.Items.Add("不区分产品类型");
             string sqlCmd = string.Format("select distinct quan_type from zentelix_quan");
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet(sqlCmd);
+            DataSet ds = access.getDataSet(sqlCmd);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
@@ -62,7 +62,7 @@ namespace dranevan
             cbJxs.Items.Add("不区分经销商");
             string sqlCmd = string.Format("select distinct jxs_companyname from zentelix_jxs");
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet(sqlCmd);
+            DataSet ds = access.getDataSet(sqlCmd);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
@@ -93,7 +93,7 @@ namespace dranevan
 
             string actionstatus;
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet(sqlCmd);
+            DataSet ds = access.getDataSet(sqlCmd);
             if (ds != null && ds.Tables[0].Rows.Count != 0)
             {
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
@@ -199,7 +199,7 @@ namespace dranevan
             int actionstatus;
             string sqlCmd = string.Format("select * from verify where verify_barcode='{0}'", EscapeSql(strLqNumber));
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet(sqlCmd);
+            DataSet ds = access.getDataSet(sqlCmd);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 // The boolean column's ToString gives "True" or "False", which maps to 1 or 0.
@@ -251,7 +251,7 @@ namespace dranevan
         {
             string sqlCmd = string.Format("select * from sales where sales_orderinfo_ewm='{0}'", EscapeSql(lqCard));
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet(sqlCmd);
+            DataSet ds = access.getDataSet(sqlCmd);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 ret = "";
@@ -280,7 +280,7 @@ namespace dranevan
         {
             string sqlCmd = string.Format("select * from delrd where sales_orderinfo_ewm='{0}'", EscapeSql(lqCard));
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet(sqlCmd);
+            DataSet ds = access.getDataSet(sqlCmd);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 ret = "";
@@ -331,7 +331,7 @@ namespace dranevan
                 }
                 string sqlCmd = string.Format("select * from verify where verify_barcode='{0}'", EscapeSql(LqNumber));
                 ForAccess access = new ForAccess();
-                DataSet ds = access.getDateSet(sqlCmd);
+                DataSet ds = access.getDataSet(sqlCmd);
                 if (ds != null && ds.Tables[0].Rows.Count > 0)
                 {
                     //之前已经，作废/提货/尚未激活/激活过一次了吗？
@@ -443,7 +443,7 @@ namespace dranevan
                 }
                 string sqlCmd = string.Format("select * from verify where verify_barcode='{0}'", EscapeSql(LqNumber));
                 ForAccess access = new ForAccess();
-                DataSet ds = access.getDateSet(sqlCmd);
+                DataSet ds = access.getDataSet(sqlCmd);
                 if (ds != null && ds.Tables[0].Rows.Count > 0)
                 {
                     //之前已经，作废/提货/尚未激活/激活过一次了吗？
@@ -565,7 +565,7 @@ namespace dranevan
                 while (true)
                 {
                     sqlCmd = string.Format("select top 50 * from verify where verify_pici='{0}' and verify_action_status=0", EscapeSql(txtPiliangAction.Text));
-                    DataSet ds = access.getDateSet(sqlCmd);
+                    DataSet ds = access.getDataSet(sqlCmd);
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
                     {
                         // Fields, in order: a random hex prefix of 4 to 12 characters (rd.Next(4,
@@ -632,7 +632,7 @@ namespace dranevan
                 int actionCount = 0;
                 string retActioned = "";
                 sqlCmd = string.Format("select * from verify where verify_pici='{0}'", EscapeSql(txtPiliangAction.Text));
-                DataSet ds2 = access.getDateSet(sqlCmd);
+                DataSet ds2 = access.getDataSet(sqlCmd);
                 if (ds2 != null && ds2.Tables[0].Rows.Count > 0)
                 {
                     // The success count is the batch size minus the lines counted above. For
@@ -674,7 +674,7 @@ namespace dranevan
             retNullify = retSales = retDel = "";
             string sqlCmd = string.Format("select * from verify,zentelix_jxs where verify_action_status=2 and verify_jxs_id=jxs_id and verify_pici='{0}'", EscapeSql(pici));
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet(sqlCmd);
+            DataSet ds = access.getDataSet(sqlCmd);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 retNullify = string.Format("本次作废之前，已经做了作废处理的礼券卡号信息，数量{0}条：\r\n", ds.Tables[0].Rows.Count);
@@ -689,7 +689,7 @@ namespace dranevan
             // Only sales rows with sales_is_copy_to_print=0 are listed. The delrd query below has
             // no such filter.
             sqlCmd = string.Format("select * from verify,sales where verify_action_status=3 and verify_barcode=sales_orderinfo_ewm and sales_is_copy_to_print=0 and verify_pici='{0}'", EscapeSql(pici));
-             ds = access.getDateSet(sqlCmd);
+             ds = access.getDataSet(sqlCmd);
              if (ds != null && ds.Tables[0].Rows.Count > 0)
              {
                  retSales = string.Format("本次作废之前，已经被提货的礼券卡号信息，记录数{0}条\r\n", ds.Tables[0].Rows.Count);
@@ -705,7 +705,7 @@ namespace dranevan
                  }
              }
              sqlCmd = string.Format("select * from verify,delrd where verify_action_status=3 and verify_barcode=sales_orderinfo_ewm and verify_pici='{0}'", EscapeSql(pici));
-             ds = access.getDateSet(sqlCmd);
+             ds = access.getDataSet(sqlCmd);
              if (ds != null && ds.Tables[0].Rows.Count > 0)
              {
                  retDel = string.Format("本次作废之前，已经被提货，并且本地执行了删除订单操作的信息，记录数{0}条\r\n", ds.Tables[0].Rows.Count);
@@ -731,7 +731,7 @@ namespace dranevan
             retNullify = "";
             string sqlCmd = string.Format("select * from verify where verify_action_status>1 and verify_pici='{0}'", EscapeSql(pici));
             ForAccess access = new ForAccess();
-            DataSet dataset = access.getDateSet(sqlCmd);
+            DataSet dataset = access.getDataSet(sqlCmd);
             if (dataset != null && dataset.Tables[0].Rows.Count > 0)
             {
                 for (int i = 0; i < dataset.Tables[0].Rows.Count;i++ )
@@ -748,7 +748,7 @@ namespace dranevan
             retNullify = "";
             string sqlCmd = string.Format("select * from verify where verify_action_status>0 and verify_pici='{0}'", EscapeSql(pici));
             ForAccess access = new ForAccess();
-            DataSet dataset = access.getDateSet(sqlCmd);
+            DataSet dataset = access.getDataSet(sqlCmd);
             if (dataset != null && dataset.Tables[0].Rows.Count > 0)
             {
                 for (int i = 0; i < dataset.Tables[0].Rows.Count; i++)
@@ -768,7 +768,7 @@ namespace dranevan
             retNullify = retSales = retDel = "";
             string sqlCmd = string.Format("select * from verify,zentelix_jxs where verify_action_status=2 and verify_jxs_id=jxs_id and verify_pici='{0}'", EscapeSql(pici));
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet(sqlCmd);
+            DataSet ds = access.getDataSet(sqlCmd);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 retNullify = string.Format("本次激活之前，已经做了作废处理的礼券卡号信息，数量{0}条：\r\n", ds.Tables[0].Rows.Count);
@@ -781,7 +781,7 @@ namespace dranevan
                 }
             }
             sqlCmd = string.Format("select * from verify,sales where verify_action_status=3 and verify_barcode=sales_orderinfo_ewm and sales_is_copy_to_print=0 and verify_pici='{0}'", EscapeSql(pici));
-            ds = access.getDateSet(sqlCmd);
+            ds = access.getDataSet(sqlCmd);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 retSales = string.Format("本次激活之前，已经被提货的礼券卡号信息，记录数{0}条\r\n", ds.Tables[0].Rows.Count);
@@ -797,7 +797,7 @@ namespace dranevan
                 }
             }
             sqlCmd = string.Format("select * from verify,delrd where verify_action_status=3 and verify_barcode=sales_orderinfo_ewm and verify_pici='{0}'", EscapeSql(pici));
-            ds = access.getDateSet(sqlCmd);
+            ds = access.getDataSet(sqlCmd);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 retDel = string.Format("本次激活之前，已经被提货，并且本地执行了删除订单操作的信息，记录数{0}条\r\n", ds.Tables[0].Rows.Count);
@@ -852,7 +852,7 @@ namespace dranevan
                     // Status below 2 takes both not-activated (0) and activated (1) vouchers.
                     // Every row is updated to 2 below, which is what lets the loop end.
                     sqlCmd = string.Format("select top 50 * from verify where verify_pici='{0}' and verify_action_status<2", EscapeSql(txtPiliangReAction.Text));
-                    DataSet ds = access.getDateSet(sqlCmd);
+                    DataSet ds = access.getDataSet(sqlCmd);
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
                     {
                         string str_data= "" + System.Guid.NewGuid().ToString("N").Substring(0, rd.Next(4, 13)) + ForAccess.col_seprater + "jamie" + ForAccess.col_seprater + "lin" + ForAccess.col_seprater + "" + 2 + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_jxs_id"].ToString() + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_type"].ToString() + ForAccess.col_seprater + ds.Tables[0].Rows[0]["verify_pici"].ToString() + ForAccess.col_seprater + ForAccess.LoginName + ForAccess.col_seprater + Combination_Data(ds);
@@ -911,7 +911,7 @@ namespace dranevan
                 int actionCount = 0;
                 string retActioned = "";
                 sqlCmd = string.Format("select * from verify where verify_pici='{0}'", EscapeSql(txtPiliangReAction.Text));
-                DataSet ds2 = access.getDateSet(sqlCmd);
+                DataSet ds2 = access.getDataSet(sqlCmd);
                 if (ds2 != null && ds2.Tables[0].Rows.Count > 0)
                 {
                     // The refundable count is the batch size minus the vouchers that could not be

@@ -21,7 +21,7 @@ namespace dranevan
         {
             lvJxs.Items.Clear();
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet("select * from zentelix_jxs");
+            DataSet ds = access.getDataSet("select * from zentelix_jxs");
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
                 DataRow row = ds.Tables[0].Rows[i];
@@ -33,7 +33,7 @@ namespace dranevan
         {
             lvQuan.Items.Clear();
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet("select * from zentelix_quan");
+            DataSet ds = access.getDataSet("select * from zentelix_quan");
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
                 DataRow row = ds.Tables[0].Rows[i];
@@ -55,7 +55,7 @@ namespace dranevan
                 return;
             }
             ForAccess access = new ForAccess();
-            if (access.getDateSet("select * from zentelix_jxs where jxs_id=?", id).Tables[0].Rows.Count > 0)
+            if (access.getDataSet("select * from zentelix_jxs where jxs_id=?", id).Tables[0].Rows.Count > 0)
             {
                 MessageBox.Show("该经销商ID已经存在，请重新输入！");
                 return;
@@ -85,7 +85,7 @@ namespace dranevan
                 return;
             }
             ForAccess access = new ForAccess();
-            if (access.getDateSet("select * from zentelix_quan where quan_type=?", type).Tables[0].Rows.Count > 0)
+            if (access.getDataSet("select * from zentelix_quan where quan_type=?", type).Tables[0].Rows.Count > 0)
             {
                 MessageBox.Show("该礼券类型已经存在，请重新输入！");
                 return;

@@ -84,7 +84,7 @@ namespace dranevan
                 foreach (string lqType in sArray)
                 {
                     sql = string.Format("select * from zentelix_quan where quan_type='{0}'", lqType.Replace("'", "''"));
-                    ds = access.getDateSet(sql);
+                    ds = access.getDataSet(sql);
                     if (null != ds && ds.Tables[0].Rows.Count > 0)
                     {
                         // Only the first matching row's price is used.
@@ -110,7 +110,7 @@ namespace dranevan
 
             string sql = "select distinct sales_orderinfo_type from sales";
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet(sql);
+            DataSet ds = access.getDataSet(sql);
             if (null != ds && ds.Tables[0].Rows.Count > 0)
             {
                 
@@ -167,7 +167,7 @@ namespace dranevan
 
             lvDetails.Items.Clear();
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet(sql);
+            DataSet ds = access.getDataSet(sql);
             if (null != ds && ds.Tables[0].Rows.Count > 0)
             {
 

@@ -21,7 +21,7 @@ namespace dranevan
         private void dzxfh_Load(object sender, EventArgs e)
         {
             ForAccess access = new ForAccess();
-            companyinfo_ds = access.getDateSet("select * from companyinfo");
+            companyinfo_ds = access.getDataSet("select * from companyinfo");
             if (companyinfo_ds.Tables[0].Rows.Count == 0)
             {
                 MessageBox.Show("打印快递单需要发件人信息，请先设置发件人信息，谢谢！");
@@ -57,7 +57,7 @@ namespace dranevan
             {
                 // Fields: guid, card number, card password, recipient, address, phone, type, order date, ip address.
                 string[] col = order.Split(new string[] { ForAccess.col_seprater }, StringSplitOptions.None);
-                DataSet ds = access.getDateSet("select top 1 local_express_number from local_express where local_express_is_used=False order by local_express_number");
+                DataSet ds = access.getDataSet("select top 1 local_express_number from local_express where local_express_is_used=False order by local_express_number");
                 if (ds.Tables[0].Rows.Count == 0)
                 {
                     MessageBox.Show("没有未使用的快递单号了，请先添加新快递单号！");

@@ -136,7 +136,7 @@ namespace dranevan
 				// literal.
 				strSql=string.Format("select local_express_number from local_express where local_express_number='{0}'",arrcExpressNumber[i].Replace("'","''"));	
 
-				DataSet ds=access.getDateSet(strSql);
+				DataSet ds=access.getDataSet(strSql);
 				if(ds !=null && ds.Tables[0].Rows.Count!=0)
 				{
 					strSql=string.Format("单号：{0}，已经存在，本次自动添加单号失败，请核实检查",arrcExpressNumber[i]);
@@ -245,7 +245,7 @@ namespace dranevan
 				strSql +=string.Format(" and local_express_date>=#{0}# and local_express_date<#{1}#",dtpFrom.Value.ToShortDateString(),dtpTo.Value.AddDays(1).ToShortDateString());
 			}
 			ForAccess access=new ForAccess();
-			DataSet ds=access.getDateSet(strSql);
+			DataSet ds=access.getDataSet(strSql);
 			if(ds !=null && ds.Tables[0].Rows.Count!=0)
 			{
 				string strUpload=IsAlreadyUpload?"已使用":"未使用";

@@ -253,7 +253,7 @@ namespace dranevan
             {
                 sql = string.Format("select * from sales where sales_express_number='{0}'", EscapeSql(express_number));
                 ForAccess access = new ForAccess();
-                DataSet ds = access.getDateSet(sql);
+                DataSet ds = access.getDataSet(sql);
                 // Only the first matching row is used. If one tracking number has several sales
                 // rows, the rest are ignored.
                 if ((ds != null) && (ds.Tables[0].Rows.Count != 0))

@@ -79,7 +79,7 @@ namespace dranevan {
         private void verifybarcode_Load(object sender, EventArgs e) {
             string sql = string.Format("select * from zentelix_jxs");
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet(sql);
+            DataSet ds = access.getDataSet(sql);
             // A null DataSet and an empty first table are both treated as having no rows.
             if (ds != null && ds.Tables[0].Rows.Count > 0) {
                 index = 0;
@@ -92,7 +92,7 @@ namespace dranevan {
             }
 
             sql = string.Format("select * from zentelix_quan");
-            ds = access.getDateSet(sql);
+            ds = access.getDataSet(sql);
             if (ds != null && ds.Tables[0].Rows.Count > 0) {
                 index = 0;
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++) {
@@ -165,7 +165,7 @@ namespace dranevan {
             lvJxs.Items.Clear();
             string sql = string.Format("select * from zentelix_jxs where jxs_companyname like '%{0}%'",SqlText(txtJxsName.Text));
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet(sql);
+            DataSet ds = access.getDataSet(sql);
             if (ds != null && ds.Tables[0].Rows.Count > 0) {
                 index = 0;
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++) {
@@ -179,7 +179,7 @@ namespace dranevan {
             lvJxs.Items.Clear();
             string sql = string.Format("select * from zentelix_jxs where jxs_companyname like '%{0}%'", SqlText(txtJxsName.Text));
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet(sql);
+            DataSet ds = access.getDataSet(sql);
             if (ds != null && ds.Tables[0].Rows.Count > 0) {
                 index = 0;
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++) {
@@ -196,7 +196,7 @@ namespace dranevan {
             lvType.Items.Clear();
             string sql = string.Format("select * from zentelix_quan where quan_type like '%{0}%'", SqlText(jxsCardType.Text));
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet(sql);
+            DataSet ds = access.getDataSet(sql);
             if (ds != null && ds.Tables[0].Rows.Count > 0) {
                 index = 0;
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++) {
@@ -210,7 +210,7 @@ namespace dranevan {
             lvType.Items.Clear();
             string sql = string.Format("select * from zentelix_quan where quan_type like '%{0}%'", SqlText(jxsCardType.Text));
             ForAccess access = new ForAccess();
-            DataSet ds = access.getDateSet(sql);
+            DataSet ds = access.getDataSet(sql);
             if (ds != null && ds.Tables[0].Rows.Count > 0) {
                 index = 0;
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++) {
@@ -251,7 +251,7 @@ namespace dranevan {
             MessageBox.Show("删除成功");
             lvJxs.Items.Clear();
             sql = string.Format("select * from zentelix_jxs");
-            DataSet ds = access.getDateSet(sql);
+            DataSet ds = access.getDataSet(sql);
             if (ds != null && ds.Tables[0].Rows.Count > 0) {
                 index = 0;
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++) {
@@ -280,7 +280,7 @@ namespace dranevan {
             MessageBox.Show("删除成功");
             lvType.Items.Clear();
             sql = string.Format("select * from zentelix_quan");
-            DataSet ds = access.getDateSet(sql);
+            DataSet ds = access.getDataSet(sql);
             if (ds != null && ds.Tables[0].Rows.Count > 0) {
                 index = 0;
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++) {

@@ -137,7 +137,7 @@ namespace dranevan.Tests
 
         protected static DataRowCollection Rows(string sql)
         {
-            return new ForAccess().getDateSet(sql).Tables[0].Rows;
+            return new ForAccess().getDataSet(sql).Tables[0].Rows;
         }
 
         protected static void Sql(string sql)
