@@ -16,7 +16,7 @@ namespace dranevan
 		/// are numbered from 0001.
 		/// </summary>
 		private static int index = 0;
-		private bool IsAlreadyUpload=false;
+		private bool IsAlreadyUsed=false;
 		/// <summary>
 		/// Starts false to match cbSelDate starting unchecked. The CheckedChanged handler flips it,
 		/// so both must start in step.
@@ -35,15 +35,15 @@ namespace dranevan
 		private System.Windows.Forms.ListView lvExpress;
 		private System.Windows.Forms.ColumnHeader bianhao;
 		private System.Windows.Forms.ColumnHeader expressnumber;
-		private System.Windows.Forms.ColumnHeader IsUpload;
+		private System.Windows.Forms.ColumnHeader expresscompany;
 		private System.Windows.Forms.ColumnHeader NewAddDate;
 		private System.Windows.Forms.CheckBox cbSelDate;
 		private System.Windows.Forms.DateTimePicker dtpFrom;
 		private System.Windows.Forms.DateTimePicker dtpTo;
 		private System.Windows.Forms.Button btnQuery;
 		private System.Windows.Forms.Label label5;
-		private System.Windows.Forms.RadioButton rbUpload;
-		private System.Windows.Forms.RadioButton rbNoUpload;
+		private System.Windows.Forms.RadioButton rbUsed;
+		private System.Windows.Forms.RadioButton rbUnused;
 		private System.Windows.Forms.ColumnHeader columnHeader1;
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Button btnDelUnUsedExpress;
@@ -67,10 +67,10 @@ namespace dranevan
 		/// Columns in order: row number ("D4", e.g. 7 -&gt; "0007"), tracking number, courier
 		/// company, date added, used status.
 		/// </summary>
-		private void fillLv(string expressnumber,string isupload,
-			string adddate,string uploaddate )
+		private void fillLv(string expressnumber,string company,
+			string adddate,string usedstatus )
 		{
-			string[] arrcCells ={(++index).ToString("D4"), expressnumber,isupload,adddate ,uploaddate};			
+			string[] arrcCells ={(++index).ToString("D4"), expressnumber,company,adddate ,usedstatus};			
 			System.Windows.Forms.ListViewItem lvi = new ListViewItem(arrcCells);			
 			lvExpress.Items.Add(lvi);			
 		}
@@ -238,7 +238,7 @@ namespace dranevan
 			lvExpress.Items.Clear();
 			index=0;
 			// The bool formats as True or False, which Access reads as a boolean literal.
-			string strSql=string.Format("select * from local_express where local_express_is_used = {0}",IsAlreadyUpload);
+			string strSql=string.Format("select * from local_express where local_express_is_used = {0}",IsAlreadyUsed);
 			if(bSelDate)
 			{
 				// Access date literals are enclosed in #.
@@ -248,10 +248,10 @@ namespace dranevan
 			DataSet ds=access.getDataSet(strSql);
 			if(ds !=null && ds.Tables[0].Rows.Count!=0)
 			{
-				string strUpload=IsAlreadyUpload?"已使用":"未使用";
+				string strUsed=IsAlreadyUsed?"已使用":"未使用";
 				for(int i=0;i<ds.Tables[0].Rows.Count;i++)
 				{
-					fillLv(ds.Tables[0].Rows[i]["local_express_number"].ToString(),ds.Tables[0].Rows[i]["local_express_company"].ToString(),ds.Tables[0].Rows[i]["local_express_date"].ToString(),strUpload);
+					fillLv(ds.Tables[0].Rows[i]["local_express_number"].ToString(),ds.Tables[0].Rows[i]["local_express_company"].ToString(),ds.Tables[0].Rows[i]["local_express_date"].ToString(),strUsed);
 
 				}
 			}
@@ -262,14 +262,14 @@ namespace dranevan
 
 		}
 
-		private void rbNoUpload_CheckedChanged(object sender, System.EventArgs e)
+		private void rbUnused_CheckedChanged(object sender, System.EventArgs e)
 		{
-			IsAlreadyUpload=false;
+			IsAlreadyUsed=false;
 		}
 
-		private void rbUpload_CheckedChanged(object sender, System.EventArgs e)
+		private void rbUsed_CheckedChanged(object sender, System.EventArgs e)
 		{
-			IsAlreadyUpload=true;
+			IsAlreadyUsed=true;
 		}
 		//删除没有被用到的快递单号
 		private void btnDelUnUsedExpress_Click(object sender, System.EventArgs e)
@@ -315,7 +315,7 @@ namespace dranevan
 			this.lvExpress = new System.Windows.Forms.ListView();
 			this.bianhao = new System.Windows.Forms.ColumnHeader();
 			this.expressnumber = new System.Windows.Forms.ColumnHeader();
-			this.IsUpload = new System.Windows.Forms.ColumnHeader();
+			this.expresscompany = new System.Windows.Forms.ColumnHeader();
 			this.NewAddDate = new System.Windows.Forms.ColumnHeader();
 			this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
 			this.cbSelDate = new System.Windows.Forms.CheckBox();
@@ -323,8 +323,8 @@ namespace dranevan
 			this.dtpTo = new System.Windows.Forms.DateTimePicker();
 			this.btnQuery = new System.Windows.Forms.Button();
 			this.label5 = new System.Windows.Forms.Label();
-			this.rbUpload = new System.Windows.Forms.RadioButton();
-			this.rbNoUpload = new System.Windows.Forms.RadioButton();
+			this.rbUsed = new System.Windows.Forms.RadioButton();
+			this.rbUnused = new System.Windows.Forms.RadioButton();
 			this.label3 = new System.Windows.Forms.Label();
 			this.btnDelUnUsedExpress = new System.Windows.Forms.Button();
 			this.groupBox1.SuspendLayout();
@@ -393,7 +393,7 @@ namespace dranevan
 			this.lvExpress.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
 				this.bianhao,
 				this.expressnumber,
-				this.IsUpload,
+				this.expresscompany,
 				this.NewAddDate,
 				this.columnHeader1});
 			this.lvExpress.FullRowSelect = true;
@@ -414,10 +414,10 @@ namespace dranevan
 			this.expressnumber.Text = "快递单号";
 			this.expressnumber.Width = 120;
 			// 
-			// IsUpload
+			// expresscompany
 			// 
-			this.IsUpload.Text = "快递类型";
-			this.IsUpload.Width = 98;
+			this.expresscompany.Text = "快递类型";
+			this.expresscompany.Width = 98;
 			// 
 			// NewAddDate
 			// 
@@ -475,29 +475,29 @@ namespace dranevan
 			this.label5.TabIndex = 31;
 			this.label5.Text = "到";
 			// 
-			// rbUpload
+			// rbUsed
 			// 
-			this.rbUpload.AutoSize = true;
-			this.rbUpload.Location = new System.Drawing.Point(437, 130);
-			this.rbUpload.Name = "rbUpload";
-			this.rbUpload.Size = new System.Drawing.Size(59, 16);
-			this.rbUpload.TabIndex = 33;
-			this.rbUpload.Text = "已使用";
-			this.rbUpload.UseVisualStyleBackColor = true;
-			this.rbUpload.CheckedChanged += new System.EventHandler(this.rbUpload_CheckedChanged);
+			this.rbUsed.AutoSize = true;
+			this.rbUsed.Location = new System.Drawing.Point(437, 130);
+			this.rbUsed.Name = "rbUsed";
+			this.rbUsed.Size = new System.Drawing.Size(59, 16);
+			this.rbUsed.TabIndex = 33;
+			this.rbUsed.Text = "已使用";
+			this.rbUsed.UseVisualStyleBackColor = true;
+			this.rbUsed.CheckedChanged += new System.EventHandler(this.rbUsed_CheckedChanged);
 			// 
-			// rbNoUpload
+			// rbUnused
 			// 
-			this.rbNoUpload.AutoSize = true;
-			this.rbNoUpload.Checked = true;
-			this.rbNoUpload.Location = new System.Drawing.Point(360, 130);
-			this.rbNoUpload.Name = "rbNoUpload";
-			this.rbNoUpload.Size = new System.Drawing.Size(59, 16);
-			this.rbNoUpload.TabIndex = 32;
-			this.rbNoUpload.TabStop = true;
-			this.rbNoUpload.Text = "未使用";
-			this.rbNoUpload.UseVisualStyleBackColor = true;
-			this.rbNoUpload.CheckedChanged += new System.EventHandler(this.rbNoUpload_CheckedChanged);
+			this.rbUnused.AutoSize = true;
+			this.rbUnused.Checked = true;
+			this.rbUnused.Location = new System.Drawing.Point(360, 130);
+			this.rbUnused.Name = "rbUnused";
+			this.rbUnused.Size = new System.Drawing.Size(59, 16);
+			this.rbUnused.TabIndex = 32;
+			this.rbUnused.TabStop = true;
+			this.rbUnused.Text = "未使用";
+			this.rbUnused.UseVisualStyleBackColor = true;
+			this.rbUnused.CheckedChanged += new System.EventHandler(this.rbUnused_CheckedChanged);
 			// 
 			// label3
 			// 
@@ -524,8 +524,8 @@ namespace dranevan
 			this.ClientSize = new System.Drawing.Size(600, 584);
 			this.Controls.Add(this.btnDelUnUsedExpress);
 			this.Controls.Add(this.label3);
-			this.Controls.Add(this.rbUpload);
-			this.Controls.Add(this.rbNoUpload);
+			this.Controls.Add(this.rbUsed);
+			this.Controls.Add(this.rbUnused);
 			this.Controls.Add(this.label5);
 			this.Controls.Add(this.btnQuery);
 			this.Controls.Add(this.dtpTo);

@@ -32,7 +32,7 @@ namespace dranevan.Tests
             Field<CheckBox>(form, "cbSelDate").Checked = false;
             Assert.Equal(new[] { "您是否要删除系统中尚未被分配使用的快递单号", "未被分配使用的快递单号已经成功删除，谢谢！", "没有对应的单号数据，请设定正确的查询条件" },
                 Click(form, "btnDelUnUsedExpress_Click", f => DialogResult.Yes));
-            Field<RadioButton>(form, "rbUpload").Checked = true;
+            Field<RadioButton>(form, "rbUsed").Checked = true;
             Click(form, "btnQuery_Click");
             Assert.Equal(new[] { "123456789033" }, Column(list, 1));
             Assert.Equal("已使用", list.Items[0].SubItems[4].Text);
